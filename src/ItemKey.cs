@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 /// <summary>
 /// Key compared and hashed by id alone; the owner plays no part in equality.

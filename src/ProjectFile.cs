@@ -925,7 +925,7 @@ internal sealed class ProjectFile
                                     // The signal type must be set before branching, because it
                                     // decides which rule set reads the remaining fields.
                                     channel.SetSignalType((SignalTypes)Enum.Parse(typeof(SignalTypes), ProjectFile.GetChildText(xmlNode6, StringDecoder.Decode(760895099), StringDecoder.Decode(760899278))));
-                                    if (channel.SignalType() == SignalTypes.Digital)
+                                    if (channel.SignalType == SignalTypes.Digital)
                                     {
                                         if (page.Data().Features().HasChannelDetails())
                                         {
@@ -936,7 +936,7 @@ internal sealed class ProjectFile
                                             channel.ResetDetails();
                                         }
                                     }
-                                    else if (channel.SignalType() == SignalTypes.Analog)
+                                    else if (channel.SignalType == SignalTypes.Analog)
                                     {
                                         if (page.Data().Features().HasChannelDetails())
                                         {
@@ -1338,14 +1338,14 @@ internal sealed class ProjectFile
             string text = null;
             text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893663), zoneChannel.Power().ToString());
             zoneChannel.SetPower(Convert.ToInt32(text));
-            if (signalingSystemTypes.HasRxOnly())
+            if (signalingSystemTypes.SupportsRxOnly)
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893611), zoneChannel.RxOnly().ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893611), zoneChannel.RxOnly.ToString());
                 zoneChannel.SetRxOnly(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasRxFrequency())
+            if (signalingSystemTypes.SupportsRxFrequency)
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893628), zoneChannel.RxFrequency().ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893628), zoneChannel.RxFrequency.ToString());
                 zoneChannel.SetRxFrequency(Convert.ToDecimal(text));
             }
             if (signalingSystemTypes.HasSquelchMode())
@@ -1353,9 +1353,9 @@ internal sealed class ProjectFile
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893578), zoneChannel.SquelchMode().ToString());
                 zoneChannel.SetSquelchMode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasTxFrequency())
+            if (signalingSystemTypes.SupportsTxFrequency)
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893595), zoneChannel.TxFrequency().ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893595), zoneChannel.TxFrequency.ToString());
                 zoneChannel.SetTxFrequency(Convert.ToDecimal(text));
             }
             return true;
@@ -1405,10 +1405,10 @@ internal sealed class ProjectFile
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
                 zoneChannel.SetReverseBurst(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasTones())
+            if (signalingSystemTypes.SupportsTones)
             {
-                zoneChannel.SetTxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893503), zoneChannel.TxTone()));
-                zoneChannel.SetRxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893490), zoneChannel.RxTone()));
+                zoneChannel.SetTxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893503), zoneChannel.TxTone));
+                zoneChannel.SetRxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893490), zoneChannel.RxTone));
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893445), zoneChannel.RxToneType().ToString());
                 zoneChannel.SetRxToneType(Convert.ToInt32(text));
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
@@ -1464,21 +1464,21 @@ internal sealed class ProjectFile
         {
             ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes);
             string text = null;
-            if (signalingSystemTypes.HasTalkAround())
+            if (signalingSystemTypes.SupportsTalkaround)
             {
-                bool value = zoneChannel.TalkAround();
+                bool value = zoneChannel.Talkaround;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), value.ToString());
                 zoneChannel.SetTalkAround(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasTimeSlot())
+            if (signalingSystemTypes.SupportsTimeSlot)
             {
-                int num = zoneChannel.TimeSlot();
+                int num = zoneChannel.TimeSlot;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), num.ToString());
                 zoneChannel.SetTimeSlot(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasColorCode())
+            if (signalingSystemTypes.SupportsColorCode)
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894283), zoneChannel.ColorCode().ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894283), zoneChannel.ColorCode.ToString());
                 zoneChannel.SetColorCode(Convert.ToInt32(text));
             }
             if (signalingSystemTypes.HasDigitalEmergency())
@@ -1531,21 +1531,21 @@ internal sealed class ProjectFile
             ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes);
             string text = null;
             int num;
-            if (signalingSystemTypes.HasTalkAround())
+            if (signalingSystemTypes.SupportsTalkaround)
             {
-                bool value = zoneChannel.TalkAround();
+                bool value = zoneChannel.Talkaround;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), value.ToString());
                 zoneChannel.SetTalkAround(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasTimeSlot())
+            if (signalingSystemTypes.SupportsTimeSlot)
             {
-                int num2 = zoneChannel.TimeSlot();
+                int num2 = zoneChannel.TimeSlot;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), num2.ToString());
                 zoneChannel.SetTimeSlot(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasColorCode())
+            if (signalingSystemTypes.SupportsColorCode)
             {
-                num = zoneChannel.ColorCode();
+                num = zoneChannel.ColorCode;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894283), num.ToString());
                 zoneChannel.SetColorCode(Convert.ToInt32(text));
             }
@@ -1606,10 +1606,10 @@ internal sealed class ProjectFile
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
                 zoneChannel.SetReverseBurst(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasTones())
+            if (signalingSystemTypes.SupportsTones)
             {
-                zoneChannel.SetTxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893503), zoneChannel.TxTone()));
-                zoneChannel.SetRxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893490), zoneChannel.RxTone()));
+                zoneChannel.SetTxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893503), zoneChannel.TxTone));
+                zoneChannel.SetRxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893490), zoneChannel.RxTone));
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893445), zoneChannel.RxToneType().ToString());
                 zoneChannel.SetRxToneType(Convert.ToInt32(text));
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
@@ -2016,7 +2016,7 @@ internal sealed class ProjectFile
                     SignalGroup zone2 = (SignalGroup)obj2;
                     foreach (ChannelSettings channel in zone2.Channels())
                     {
-                        if (channel.SignalType() == SignalTypes.Digital)
+                        if (channel.SignalType == SignalTypes.Digital)
                         {
                             if (systemConfig.Data().Features().HasChannelDetails())
                             {
@@ -2025,7 +2025,7 @@ internal sealed class ProjectFile
                                 systemConfigXmlWriter.WriteEndElement();
                             }
                         }
-                        else if (channel.SignalType() == SignalTypes.Analog)
+                        else if (channel.SignalType == SignalTypes.Analog)
                         {
                             if (systemConfig.Data().Features().HasChannelDetails())
                             {
@@ -2233,31 +2233,31 @@ internal sealed class ProjectFile
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883885), zoneChannel.ScanSkip().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883895), zoneChannel.Vox().ToString());
             }
-            if (signalingSystemTypes.HasRxOnly())
+            if (signalingSystemTypes.SupportsRxOnly)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893611), zoneChannel.RxOnly().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893611), zoneChannel.RxOnly.ToString());
             }
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883866), zoneChannel.Bandwidth().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883866), zoneChannel.Bandwidth.ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883817), zoneChannel.Squelch().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883825), zoneChannel.Timeout().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883825), zoneChannel.Timeout.ToString());
             signalingSystemTypes.HasReserved();
             if (signalingSystemTypes.HasTxOffset())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883802), zoneChannel.TxFrequency().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883802), zoneChannel.TxFrequency.ToString());
             }
             if (signalingSystemTypes.HasTimeoutAlert())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883754), zoneChannel.Timeout().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883754), zoneChannel.Timeout.ToString());
             }
             if (signalingSystemTypes.HasBusyLock())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883771), zoneChannel.BusyLock().ToString());
             }
-            if (signalingSystemTypes.HasRxFrequency())
+            if (signalingSystemTypes.SupportsRxFrequency)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893628), zoneChannel.RxFrequency().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893628), zoneChannel.RxFrequency.ToString());
             }
-            if (signalingSystemTypes.HasSquelch())
+            if (signalingSystemTypes.SupportsSquelch)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883721), zoneChannel.Squelch().ToString());
             }
@@ -2278,13 +2278,13 @@ internal sealed class ProjectFile
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882627), zoneChannel.Scramble().ToString());
             }
-            if (signalingSystemTypes.HasTxFrequency())
+            if (signalingSystemTypes.SupportsTxFrequency)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893595), zoneChannel.TxFrequency().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893595), zoneChannel.TxFrequency.ToString());
             }
-            if (signalingSystemTypes.HasBandwidth())
+            if (signalingSystemTypes.SupportsBandwidth)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882607), zoneChannel.Bandwidth().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882607), zoneChannel.Bandwidth.ToString());
             }
             return true;
         }
@@ -2300,8 +2300,8 @@ internal sealed class ProjectFile
         try
         {
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), zoneChannel.Id().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType()).ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType).ToString());
             ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)signalingSystemTypes);
             if (signalingSystemTypes.HasRxCode())
             {
@@ -2324,10 +2324,10 @@ internal sealed class ProjectFile
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
             }
-            if (signalingSystemTypes.HasTones())
+            if (signalingSystemTypes.SupportsTones)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893503), zoneChannel.TxTone());
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893490), zoneChannel.RxTone());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893503), zoneChannel.TxTone);
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893490), zoneChannel.RxTone);
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893445), zoneChannel.RxToneType().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
             }
@@ -2374,20 +2374,20 @@ internal sealed class ProjectFile
         try
         {
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), zoneChannel.Id().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType()).ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType).ToString());
             ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)signalingSystemTypes);
-            if (signalingSystemTypes.HasTalkAround())
+            if (signalingSystemTypes.SupportsTalkaround)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760903543), zoneChannel.TalkAround().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760903543), zoneChannel.Talkaround.ToString());
             }
-            if (signalingSystemTypes.HasTimeSlot())
+            if (signalingSystemTypes.SupportsTimeSlot)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894331), zoneChannel.TimeSlot().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894331), zoneChannel.TimeSlot.ToString());
             }
-            if (signalingSystemTypes.HasColorCode())
+            if (signalingSystemTypes.SupportsColorCode)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894283), zoneChannel.ColorCode().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894283), zoneChannel.ColorCode.ToString());
             }
             if (signalingSystemTypes.HasDigitalEmergency())
             {
@@ -2427,22 +2427,22 @@ internal sealed class ProjectFile
         try
         {
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), zoneChannel.Id().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType()).ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType).ToString());
             ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)signalingSystemTypes);
-            if (signalingSystemTypes.HasTalkAround())
+            if (signalingSystemTypes.SupportsTalkaround)
             {
-                bool value = zoneChannel.TalkAround();
+                bool value = zoneChannel.Talkaround;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760903543), value.ToString());
             }
-            if (signalingSystemTypes.HasTimeSlot())
+            if (signalingSystemTypes.SupportsTimeSlot)
             {
-                int num = zoneChannel.TimeSlot();
+                int num = zoneChannel.TimeSlot;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894331), num.ToString());
             }
-            if (signalingSystemTypes.HasColorCode())
+            if (signalingSystemTypes.SupportsColorCode)
             {
-                int num = zoneChannel.ColorCode();
+                int num = zoneChannel.ColorCode;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894283), num.ToString());
             }
             if (signalingSystemTypes.HasDigitalEmergency())
@@ -2489,10 +2489,10 @@ internal sealed class ProjectFile
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
             }
-            if (signalingSystemTypes.HasTones())
+            if (signalingSystemTypes.SupportsTones)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893503), zoneChannel.TxTone());
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893490), zoneChannel.RxTone());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893503), zoneChannel.TxTone);
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893490), zoneChannel.RxTone);
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893445), zoneChannel.RxToneType().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
             }

@@ -139,9 +139,9 @@ public sealed class SignalConfigPanel : UserControl
 		choiceItems = new List<ChoiceItem>();
 		wizardPage = page;
 		SetSignalType(signalType);
-		compositeRules = page.Codeplug.CompositeRules;
-		digitalRules = page.Codeplug.DigitalRules;
-		analogRules = page.Codeplug.AnalogRules;
+		compositeRules = page.Data().CompositeChannelRules();
+		digitalRules = page.Data().DigitalChannelRules();
+		analogRules = page.Data().AnalogChannelRules();
 		if (GetSignalType() == SignalTypes.Digital)
 		{
 			currentRules = digitalRules;
@@ -197,15 +197,15 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			return InstallContext.CreateDefault();
 		}
-		if (wizardPage.Codeplug == null)
+		if (wizardPage.Data() == null)
 		{
 			return InstallContext.CreateDefault();
 		}
-		if (wizardPage.Codeplug.Device == null)
+		if (wizardPage.Data().Descriptor() == null)
 		{
 			return InstallContext.CreateDefault();
 		}
-		return wizardPage.Codeplug.Device.CreateInstallContext();
+		return wizardPage.Data().Descriptor().Context();
 	}
 
 	internal ChannelSettings GetSettings()
@@ -419,7 +419,7 @@ public sealed class SignalConfigPanel : UserControl
 			});
 			// The "none" command option comes from the codeplug factory rather than a constructor,
 			// then gets the none id and display name.
-			noCommandOption = wizardPage.Codeplug.CommandOptions.Create(SignalTypes.Digital, CallTypes.None);
+			noCommandOption = wizardPage.Data().Signals().Create(SignalTypes.Digital, CallTypes.None);
 			noCommandOption.ID = CommandOption.GetNoneId();
 			noCommandOption.Name = noneName;
 			commandOptionComboBox.DisplayMember = displayMember;
@@ -727,7 +727,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			channelEntries.Clear();
 			channelEntries.Add(noChannelEntry);
-			channelEntries.AddRange(wizardPage.Codeplug.ChannelEntries.GetAll());
+			channelEntries.AddRange(wizardPage.Data().ScanList().Items());
 			channelEntryComboBox.DataSource = channelEntries;
 			((CurrencyManager)channelEntryComboBox.BindingContext[channelEntryComboBox.DataSource]).Refresh();
 			channelEntryComboBox.SelectedValue = settings.ChannelEntryId;
@@ -817,7 +817,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			addresses.Clear();
 			addresses.Add(noAddress);
-			addresses.AddRange(wizardPage.Codeplug.Addresses.GetAll());
+			addresses.AddRange(wizardPage.Data().RxGroups().Items());
 			addressComboBox.DataSource = addresses;
 			((CurrencyManager)addressComboBox.BindingContext[addressComboBox.DataSource]).Refresh();
 			addressComboBox.SelectedValue = settings.AddressId;
@@ -830,7 +830,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			commandOptions.Clear();
 			commandOptions.Add(noCommandOption);
-			commandOptions.AddRange(wizardPage.Codeplug.CommandOptions.GetAll());
+			commandOptions.AddRange(wizardPage.Data().Signals().GetAll());
 			commandOptionComboBox.DataSource = commandOptions;
 			((CurrencyManager)commandOptionComboBox.BindingContext[commandOptionComboBox.DataSource]).Refresh();
 			commandOptionComboBox.SelectedValue = settings.CommandOptionId;
@@ -843,7 +843,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			outputs.Clear();
 			outputs.Add(noOutput);
-			outputs.AddRange(wizardPage.Codeplug.Lists.GetOutputItems());
+			outputs.AddRange(wizardPage.Data().Signaling().Outputs());
 			outputComboBox.DataSource = outputs;
 			((CurrencyManager)outputComboBox.BindingContext[outputComboBox.DataSource]).Refresh();
 			outputComboBox.SelectedValue = settings.OutputId;
@@ -857,7 +857,7 @@ public sealed class SignalConfigPanel : UserControl
 			filters.Clear();
 			filters.Add(FilterOption.CreateNone());
 			filters.Add(FilterOption.CreateAll());
-			filters.AddRange(wizardPage.Codeplug.Filters.GetAll());
+			filters.AddRange(wizardPage.Data().Filters().GetAll());
 			filterComboBox.DataSource = filters;
 			((CurrencyManager)filterComboBox.BindingContext[filterComboBox.DataSource]).Refresh();
 			filterComboBox.SelectedValue = settings.FilterId;
@@ -977,7 +977,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			rxAreas.Clear();
 			rxAreas.Add(noArea);
-			rxAreas.AddRange(wizardPage.Codeplug.Lists.GetAreaItems());
+			rxAreas.AddRange(wizardPage.Data().Signaling().Areas());
 			rxAreaComboBox.DataSource = rxAreas;
 			((CurrencyManager)rxAreaComboBox.BindingContext[rxAreaComboBox.DataSource]).Refresh();
 			rxAreaComboBox.SelectedValue = settings.RxAreaId;
@@ -993,7 +993,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			txAreas.Clear();
 			txAreas.Add(noArea);
-			txAreas.AddRange(wizardPage.Codeplug.Lists.GetAreaItems());
+			txAreas.AddRange(wizardPage.Data().Signaling().Areas());
 			txAreaComboBox.DataSource = txAreas;
 			((CurrencyManager)txAreaComboBox.BindingContext[txAreaComboBox.DataSource]).Refresh();
 			txAreaComboBox.SelectedValue = settings.TxAreaId;
@@ -1088,7 +1088,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			addresses.Clear();
 			addresses.Add(noAddress);
-			addresses.AddRange(wizardPage.Codeplug.Addresses.GetAll());
+			addresses.AddRange(wizardPage.Data().RxGroups().Items());
 			addressComboBox.DataSource = addresses;
 			((CurrencyManager)addressComboBox.BindingContext[addressComboBox.DataSource]).Refresh();
 			addressComboBox.SelectedValue = settings.AddressId;
@@ -1101,7 +1101,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			commandOptions.Clear();
 			commandOptions.Add(noCommandOption);
-			commandOptions.AddRange(wizardPage.Codeplug.CommandOptions.GetAll());
+			commandOptions.AddRange(wizardPage.Data().Signals().GetAll());
 			commandOptionComboBox.DataSource = commandOptions;
 			((CurrencyManager)commandOptionComboBox.BindingContext[commandOptionComboBox.DataSource]).Refresh();
 			commandOptionComboBox.SelectedValue = settings.CommandOptionId;
@@ -1114,7 +1114,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			outputs.Clear();
 			outputs.Add(noOutput);
-			outputs.AddRange(wizardPage.Codeplug.Lists.GetOutputItems());
+			outputs.AddRange(wizardPage.Data().Signaling().Outputs());
 			outputComboBox.DataSource = outputs;
 			((CurrencyManager)outputComboBox.BindingContext[outputComboBox.DataSource]).Refresh();
 			outputComboBox.SelectedValue = settings.OutputId;
@@ -1128,7 +1128,7 @@ public sealed class SignalConfigPanel : UserControl
 			filters.Clear();
 			filters.Add(FilterOption.CreateNone());
 			filters.Add(FilterOption.CreateAll());
-			filters.AddRange(wizardPage.Codeplug.Filters.GetAll());
+			filters.AddRange(wizardPage.Data().Filters().GetAll());
 			filterComboBox.DataSource = filters;
 			((CurrencyManager)filterComboBox.BindingContext[filterComboBox.DataSource]).Refresh();
 			filterComboBox.SelectedValue = settings.FilterId;
@@ -1233,7 +1233,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			rxAreas.Clear();
 			rxAreas.Add(noArea);
-			rxAreas.AddRange(wizardPage.Codeplug.Lists.GetAreaItems());
+			rxAreas.AddRange(wizardPage.Data().Signaling().Areas());
 			rxAreaComboBox.DataSource = rxAreas;
 			((CurrencyManager)rxAreaComboBox.BindingContext[rxAreaComboBox.DataSource]).Refresh();
 			rxAreaComboBox.SelectedValue = settings.RxAreaId;
@@ -1247,7 +1247,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			txAreas.Clear();
 			txAreas.Add(noArea);
-			txAreas.AddRange(wizardPage.Codeplug.Lists.GetAreaItems());
+			txAreas.AddRange(wizardPage.Data().Signaling().Areas());
 			txAreaComboBox.DataSource = txAreas;
 			((CurrencyManager)txAreaComboBox.BindingContext[txAreaComboBox.DataSource]).Refresh();
 			txAreaComboBox.SelectedValue = settings.TxAreaId;
@@ -1984,7 +1984,7 @@ public sealed class SignalConfigPanel : UserControl
 
 	private void filterCheckBox_CheckedChanged(object sender, EventArgs e)
 	{
-		filterComboBox.Enabled = filterCheckBox.Checked && wizardPage.Codeplug.CommandOptions.FilterEnabled;
+		filterComboBox.Enabled = filterCheckBox.Checked && wizardPage.Data().Signals().FilterEnabled;
 		// Filtering needs both the checkbox and the codeplug-wide switch. When it is disabled, the
 		// selection falls back to the first entry, which is the "none" filter.
 		if (!filterComboBox.Enabled)
@@ -2351,7 +2351,7 @@ public sealed class SignalConfigPanel : UserControl
 		// Extended is offered only when the command options are unrestricted or the channel is
 		// simplex (rx equals tx). Otherwise it is forced off and the colour code maximum goes back
 		// to 15.
-		if (wizardPage.Codeplug.CommandOptions.IsUnrestricted)
+		if (wizardPage.Data().Signals().IsUnrestricted)
 		{
 			UpdateColorCodeMaximum(applyColorCode);
 			extendedCheckBox.Enabled = true;

@@ -39,9 +39,9 @@ internal abstract partial class WizardPage
             }
             // Children of adk take the product name, a DeviceDescriptor built from the node, and a
             // check against the context.
-            page.__n5176d0e1a86468dd8d8bc469().__n47be05e09883269f6f497e89().__nb60eb35e6048b1f87b8981f9(node.ProductName);
-            page.__n5176d0e1a86468dd8d8bc469().__n47be05e09883269f6f497e89(new DeviceDescriptor(node));
-            page.__n5176d0e1a86468dd8d8bc469().__n8cea4ac661f96c37ca879bb7().chk(context);
+            page.Data().Descriptor().__nb60eb35e6048b1f87b8981f9(node.ProductName);
+            page.Data().SetDescriptor(new DeviceDescriptor(node));
+            page.Data().Descriptor().chk(context);
         }
         else if (node.Parent == ProductCatalog.adr())
         {
@@ -56,9 +56,9 @@ internal abstract partial class WizardPage
             }
 
             // Same setup steps as for children of adk.
-            page.__n5176d0e1a86468dd8d8bc469().__n47be05e09883269f6f497e89().__nb60eb35e6048b1f87b8981f9(node.ProductName);
-            page.__n5176d0e1a86468dd8d8bc469().__n47be05e09883269f6f497e89(new DeviceDescriptor(node));
-            page.__n5176d0e1a86468dd8d8bc469().__n8cea4ac661f96c37ca879bb7().chk(context);
+            page.Data().Descriptor().__nb60eb35e6048b1f87b8981f9(node.ProductName);
+            page.Data().SetDescriptor(new DeviceDescriptor(node));
+            page.Data().Descriptor().chk(context);
         }
         else if (node == ProductCatalog.adm())
         {
