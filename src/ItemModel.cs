@@ -20,11 +20,12 @@ internal sealed class ItemModel : Form, WizardHost
     public ItemModel(WizardPage page)
     {
         this.page = page;
-        SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 220 };
+        SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
         split.Panel1.Controls.Add(tree);
         split.Panel2.Controls.Add(panelHost);
         Controls.Add(split);
         ClientSize = new System.Drawing.Size(960, 600);
+        Load += (sender, e) => split.SplitterDistance = 240;
         tree.BeforeSelect += (sender, e) => CommitPanel();
         tree.AfterSelect += (sender, e) => ShowChannel(e.Node.Tag as ChannelSettings);
         page.Apply(this);
