@@ -105,12 +105,18 @@ internal sealed class ItemModel : Form, WizardHost
         }
     }
 
-    /// <summary>Validates the panel, as leaving it does, so its edits are saved into the channel.</summary>
+    /// <summary>
+    /// Validates the panel, as leaving it does, so its edits are saved into the channel: the field
+    /// being edited first, then the panel itself.
+    /// </summary>
     private void CommitPanel()
     {
         if (panel != null && !panel.IsDisposed)
         {
-            panel.ValidateChildren();
+            if (panel.ContainsFocus)
+            {
+                panel.Validate();
+            }
             typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { System.EventArgs.Empty });
         }
     }
