@@ -217,21 +217,20 @@ namespace JALBETIX.DP104.BaseClass.Datas
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>The address book: its analog entries, then its digital ones.</summary>
+    /// <summary>The address book: analog and digital entries in one list.</summary>
     internal sealed class SignalDirectory
     {
-        private readonly List<CommandOption> analog = new List<CommandOption>();
-        private readonly List<CommandOption> digital = new List<CommandOption>();
+        private readonly List<CommandOption> options = new List<CommandOption>();
 
         public bool FilterEnabled { get; set; }
 
         public bool IsUnrestricted { get; set; }
 
-        public IEnumerable<CommandOption> AnalogOptions() => analog;
-        public IEnumerable<CommandOption> DigitalOptions() => digital;
-        public IEnumerable<CommandOption> GetAll() => analog.Concat(digital);
-        public CommandOption Find(SignalTypes type, int id) => GetAll().FirstOrDefault(o => o.SignalType() == type && o.ID == id);
-        public void Add(CommandOption option) => (option.SignalType() == SignalTypes.Analog ? analog : digital).Add(option);
+        public IEnumerable<CommandOption> AnalogOptions() => options.Where(o => o.SignalType() == SignalTypes.Analog);
+        public IEnumerable<CommandOption> DigitalOptions() => options.Where(o => o.SignalType() == SignalTypes.Digital);
+        public IEnumerable<CommandOption> GetAll() => options;
+        public CommandOption Find(SignalTypes type, int id) => options.FirstOrDefault(o => o.SignalType() == type && o.ID == id);
+        public void Add(CommandOption option) => options.Add(option);
 
         public CommandOption Create(SignalTypes type, CallTypes callType)
         {

@@ -39,16 +39,17 @@ internal static class Sample
             entry.AddChannel(1);
             entry.AddChannel(3);
             data.ScanList().Add(entry);
-            var analog = Fill(new CommandOption(), seed += 100);
-            analog.ID = id;
-            analog.SetSignalType(SignalTypes.Analog);
-            data.Signals().Add(analog);
-            var digital = Fill(new CommandOption(), seed += 100);
-            digital.ID = id;
-            digital.SetSignalType(SignalTypes.Digital);
-            data.Signals().Add(digital);
             data.Signaling().Areas().Add(Fill(new AreaItem(), seed += 100));
             data.Signaling().Outputs().Add(Fill(new OutputItem(), seed += 100));
+        }
+        // The file keeps the address book analog entries first.
+        foreach (var type in new[] { SignalTypes.Analog, SignalTypes.Digital })
+        for (int id = 1; id <= 2; id++)
+        {
+            var option = Fill(new CommandOption(), seed += 100);
+            option.ID = id;
+            option.SetSignalType(type);
+            data.Signals().Add(option);
         }
         data.ScanSettings().SetLevel(3);
         data.ScanSettings().SetActive(true);

@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml;
+using JALBETIX.DP104.BaseClass.Datas;
+using Xunit;
+
+public class XmlTests
+{
+    private static string D(int id) => StringDecoder.Decode(id);
+
+    private static object Call(string name, params object[] args)
+    {
+        var methods = typeof(ProjectFile).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
+            .Where(m => m.Name == name && m.GetParameters().Length == args.Length).ToList();
+        var method = methods.Count == 1 ? methods[0] : methods.Single(m => m.GetParameters().Last().ParameterType == args.Last().GetType());
+        return method.Invoke(null, args);
+    }
+
+    private static XmlDocument Export(WizardPage page)
+    {
+        var stream = new MemoryStream();
+        using (var writer = XmlWriter.Create(stream))
+        {
+            writer.WriteStartElement(D(760895346));
+            Assert.True((bool)Call("WriteProject", writer, page));
+            writer.WriteEndElement();
+        }
+        var document = new XmlDocument();
+        document.LoadXml(System.Text.Encoding.UTF8.GetString(stream.ToArray()).TrimStart('\uFEFF'));
+        return document;
+    }
+
+    /// <summary>Reads an export section by section, in the order and with the readers ImportProject uses.</summary>
+    private static WizardPage Import(XmlDocument document)
+    {
+        ProductNode node = null;
+        InstallContext context = null;
+        var args = new object[] { document, node, context };
+        Assert.True((bool)Call("ReadDevice", args));
+        var page = WizardPage.CreatePage((ProductNode)args[1], (InstallContext)args[2], true);
+        var data = page.Data();
+        Assert.True((bool)Call("ReadGeneral", document, data.General(), data.IdentityRules(), data.GeneralAddress()));
+        var root = document.SelectSingleNode(D(760895346));
+        var book = root.SelectSingleNode(D(760895303));
+        Assert.True((bool)Call("ReadSignals", book.SelectSingleNode(D(760895279)), data.Signals(), data.SignalRules(), data.AnalogAddress(), false));
+        Assert.True((bool)Call("ReadSignals", book.SelectSingleNode(D(760895263)), data.Signals(), data.SignalRules(), data.DigitalAddress(), true));
+        Assert.True((bool)Call("ReadRxGroups", document, data.RxGroups(), data.RxGroupAddress()));
+        Assert.True((bool)Call("ReadZones", root.SelectSingleNode(D(760895195)), data.ZoneLimit(), data.Zones(), data.ZoneOptions()));
+        foreach (XmlNode item in root.SelectSingleNode(D(760895117)).SelectNodes(D(760895125)))
+        {
+            var channel = data.Zones().FindChannel(int.Parse(item[D(760898220)].InnerText));
+            channel.SetName(item[D(760898263)].InnerText);
+            channel.SetSignalType((SignalTypes)Enum.Parse(typeof(SignalTypes), item[D(760895099)].InnerText));
+            object rules = channel.SignalType == SignalTypes.Digital ? data.DigitalChannelRules()
+                : channel.SignalType == SignalTypes.Analog ? (object)data.AnalogChannelRules() : data.CompositeChannelRules();
+            Assert.True((bool)Call("ReadChannel", item, channel, rules));
+        }
+        Assert.True((bool)Call("ReadScanSettings", document, data.ScanSettings(), data.ScanSettingsRules(), data.ScanSettingsAddress()));
+        foreach (XmlNode item in root.SelectSingleNode(D(760895060)).SelectNodes(D(760895029)))
+        {
+            var entry = new ChannelEntry();
+            data.ScanList().Add(entry);
+            Assert.True((bool)Call("ReadScanEntry", item, entry, data.ScanEntryRules()));
+        }
+        return page;
+    }
+
+    /// <summary>The export less the elements that the import does not read back.</summary>
+    private static string Carried(XmlDocument document)
+    {
+        int[] writtenOnly = { 760882574, 760882607, 760882618, 760882627, 760882637, 760882658, 760883721, 760883732, 760883754, 760883771, 760883802, 760883817, 760883825, 760883866, 760883885, 760883895, 760883932, 760889466 };
+        foreach (var id in writtenOnly)
+            foreach (XmlNode node in document.SelectNodes("//" + D(id)).Cast<XmlNode>().ToList())
+                node.ParentNode.RemoveChild(node);
+        return document.OuterXml;
+    }
+
+    [Fact]
+    public void ExportReadsBackEqualInEveryCarriedField()
+    {
+        var page = Sample.Page();
+        var imported = Import(Export(page));
+        Assert.Equal(Carried(Export(page)), Carried(Export(imported)));
+        Assert.Equal(page.Data().Zones().SelectChannels().Skip(1).Select(c => c.RxTone), imported.Data().Zones().SelectChannels().Skip(1).Select(c => c.RxTone));
+        Assert.Equal(2, imported.Data().RxGroups().Items().Last().Count());
+        Assert.Equal(2, imported.Data().Signals().AnalogOptions().Count());
+    }
+
+    private static ZoneList Zones(string xml, int limit)
+    {
+        var document = new XmlDocument();
+        document.LoadXml(xml.Replace("Z", D(760893667)).Replace("I", D(760898220)).Replace("E", D(760893688)).Replace("L", D(760893697)).Replace("C", D(760893712)));
+        var zones = new ZoneList();
+        Assert.True((bool)Call("ReadZones", document.DocumentElement, limit, zones, new ZoneRules()));
+        return zones;
+    }
+
+    [Fact]
+    public void ZonesBeyondTheLimitAreReadDisabledAnd65535EndsAZonesChannels()
+    {
+        var zones = Zones("<r><Z><I>1</I><E>true</E><L><C>1</C><C>65535</C><C>2</C></L></Z>"
+            + "<Z><I>2</I><E>true</E><L><C>3</C></L></Z><Z><I>3</I><E>true</E><L/></Z></r>", 2);
+        Assert.Equal(new[] { true, true, false }, zones.Select(z => z.Enabled()));
+        Assert.Equal(new[] { 1 }, zones.Find(1).Channels().Select(c => c.Id()));
+        Assert.Equal(3, zones.FindChannel(3).Id());
+    }
+
+    [Fact]
+    public void TalkbackReadsBoolOrTheAlternateToken()
+    {
+        var rules = WizardPage.CreatePage(ProductCatalog.adt(), ProductCatalog.adt().Band, false).Data().ScanEntryRules();
+        foreach (var (text, expected) in new[] { ("True", true), (D(760904103), true), ("other", false) })
+        {
+            var document = new XmlDocument();
+            document.LoadXml("<e><" + D(760898220) + ">5</" + D(760898220) + "><" + D(760894041) + ">" + text + "</" + D(760894041) + "><"
+                + D(760893697) + "/></e>");
+            var entry = new ChannelEntry();
+            Assert.True((bool)Call("ReadScanEntry", document.DocumentElement, entry, rules));
+            Assert.Equal(expected, entry.Talkback());
+        }
+    }
+}
