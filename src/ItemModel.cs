@@ -113,11 +113,17 @@ internal sealed class ItemModel : Form, WizardHost
     {
         if (panel != null && !panel.IsDisposed)
         {
-            if (panel.ContainsFocus)
+            if (panel.ContainsFocus && panel.ActiveControl != null)
             {
-                panel.Validate();
+                Raise(panel.ActiveControl, "OnValidating", new System.ComponentModel.CancelEventArgs());
+                Raise(panel.ActiveControl, "OnValidated", System.EventArgs.Empty);
             }
-            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { System.EventArgs.Empty });
+            Raise(panel, "OnValidated", System.EventArgs.Empty);
         }
+    }
+
+    private static void Raise(Control control, string handler, System.EventArgs e)
+    {
+        typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
     }
 }

@@ -59,7 +59,10 @@ public class ChannelPanelTests : IDisposable
         Assert.Equal(440m, window.Page().Data().Zones().SelectChannels().First().RxFrequency);
         Type("txFrequencyTextBox", "");
         Assert.Equal(430m, channel.TxFrequency);
-        Type("txFrequencyTextBox", "435.5");
+        // Saving while the box is still being edited validates it first.
+        var tx = Field<TextBox>("txFrequencyTextBox");
+        tx.Focus();
+        tx.Text = "435.5";
         Assert.Equal(435.5m, window.Page().Data().Zones().SelectChannels().First().TxFrequency);
     }
 
