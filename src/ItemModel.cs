@@ -40,12 +40,16 @@ internal sealed class ItemModel : Form, WizardHost
 
     public string FileName() => fileName;
 
-    public void SetFileName(string value) => fileName = value;
+    public void SetFileName(string value)
+    {
+        fileName = value;
+        Text = Path.GetFileName(value);
+    }
 
     /// <summary>Shows the file name in the caption, and the page's zones again if they were replaced.</summary>
     public void UpdateTitle()
     {
-        Text = Path.GetFileName(fileName);
+        SetFileName(fileName);
         if (shownZones != page.Data().Zones())
         {
             page.Apply(this);
