@@ -26,7 +26,6 @@ internal sealed class ItemModel : Form, WizardHost
         Controls.Add(split);
         ClientSize = new System.Drawing.Size(960, 600);
         Load += (sender, e) => split.SplitterDistance = 240;
-        tree.BeforeSelect += (sender, e) => CommitPanel();
         tree.AfterSelect += (sender, e) => ShowChannel(e.Node.Tag as ChannelSettings);
         page.Apply(this);
     }
