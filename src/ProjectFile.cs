@@ -306,7 +306,7 @@ internal sealed class ProjectFile
                 }
                 // Flushes the gathered records as one packet for this section and resets the
                 // shared buffer so the next section starts empty.
-                if (PacketOptions.Batched)
+                if (PacketOptions.Batched && num > 0)
                 {
                     array = PacketBuilder.Build(section, b, batch.ToArray(), num);
                     array = PacketBuilder.Frame(Markers.Command(), array);
@@ -351,7 +351,7 @@ internal sealed class ProjectFile
                         list.AddRange(array);
                     }
                 }
-                if (PacketOptions.Batched)
+                if (PacketOptions.Batched && num > 0)
                 {
                     array = PacketBuilder.Build(section, b, batch.ToArray(), num);
                     array = PacketBuilder.Frame(Markers.Command(), array);
@@ -384,7 +384,7 @@ internal sealed class ProjectFile
                     list.AddRange(array);
                 }
             }
-            if (PacketOptions.Batched)
+            if (PacketOptions.Batched && num > 0)
             {
                 array = PacketBuilder.Build(section, b2, batch.ToArray(), num);
                 array = PacketBuilder.Frame(Markers.Command(), array);
@@ -416,7 +416,7 @@ internal sealed class ProjectFile
                     list.AddRange(array);
                 }
             }
-            if (PacketOptions.Batched)
+            if (PacketOptions.Batched && num > 0)
             {
                 array = PacketBuilder.Build(section, b3, batch.ToArray(), num);
                 array = PacketBuilder.Frame(Markers.Command(), array);
@@ -491,7 +491,7 @@ internal sealed class ProjectFile
                     list.AddRange(array);
                 }
             }
-            if (PacketOptions.Batched)
+            if (PacketOptions.Batched && num > 0)
             {
                 array = PacketBuilder.Build(section, b5, batch.ToArray(), num);
                 array = PacketBuilder.Frame(Markers.Command(), array);
@@ -822,17 +822,17 @@ internal sealed class ProjectFile
                 {
                     return false;
                 }
-                MemoryStream memoryStream = new MemoryStream(array);
-                XmlDocument xmlDocument = new XmlDocument();
-                // With no resolver, external entities and DTDs the XML refers to are never
-                // fetched.
-                xmlDocument.XmlResolver = null;
-                xmlDocument.Load(memoryStream);
-                memoryStream.Dispose();
-                ProductNode productNode = null;
-                InstallContext context = null;
                 try
                 {
+                    MemoryStream memoryStream = new MemoryStream(array);
+                    XmlDocument xmlDocument = new XmlDocument();
+                    // With no resolver, external entities and DTDs the XML refers to are never
+                    // fetched.
+                    xmlDocument.XmlResolver = null;
+                    xmlDocument.Load(memoryStream);
+                    memoryStream.Dispose();
+                    ProductNode productNode = null;
+                    InstallContext context = null;
                     Log.Write(StringDecoder.Decode(760895360), ConsoleColor.White);
                     if (!ProjectFile.ReadDevice(ref xmlDocument, ref productNode, ref context))
                     {
@@ -929,7 +929,10 @@ internal sealed class ProjectFile
                                     {
                                         if (page.Data().Features().HasChannelDetails())
                                         {
-                                            ProjectFile.ReadChannel(xmlNode6, channel, page.Data().DigitalChannelRules());
+                                            if (!ProjectFile.ReadChannel(xmlNode6, channel, page.Data().DigitalChannelRules()))
+                                            {
+                                                return false;
+                                            }
                                         }
                                         else
                                         {
@@ -940,7 +943,10 @@ internal sealed class ProjectFile
                                     {
                                         if (page.Data().Features().HasChannelDetails())
                                         {
-                                            ProjectFile.ReadChannel(xmlNode6, channel, page.Data().AnalogChannelRules());
+                                            if (!ProjectFile.ReadChannel(xmlNode6, channel, page.Data().AnalogChannelRules()))
+                                            {
+                                                return false;
+                                            }
                                         }
                                         else
                                         {
@@ -949,7 +955,10 @@ internal sealed class ProjectFile
                                     }
                                     else if (page.Data().Features().HasChannelDetails())
                                     {
-                                        ProjectFile.ReadChannel(xmlNode6, channel, page.Data().CompositeChannelRules());
+                                        if (!ProjectFile.ReadChannel(xmlNode6, channel, page.Data().CompositeChannelRules()))
+                                        {
+                                            return false;
+                                        }
                                     }
                                     else
                                     {
@@ -1374,7 +1383,10 @@ internal sealed class ProjectFile
     {
         try
         {
-            ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes);
+            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes))
+            {
+                return false;
+            }
             string text = null;
             int num;
             if (signalingSystemTypes.HasRxCode())
@@ -1462,7 +1474,10 @@ internal sealed class ProjectFile
     {
         try
         {
-            ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes);
+            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes))
+            {
+                return false;
+            }
             string text = null;
             if (signalingSystemTypes.SupportsTalkaround)
             {
@@ -1528,7 +1543,10 @@ internal sealed class ProjectFile
     {
         try
         {
-            ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes);
+            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes))
+            {
+                return false;
+            }
             string text = null;
             int num;
             if (signalingSystemTypes.SupportsTalkaround)
@@ -1792,7 +1810,7 @@ internal sealed class ProjectFile
 
     /// <summary>
     /// Saves the active project under a name the user picks. The window takes the new name only
-    /// after the write call, so a cancelled dialog leaves the name as it was.
+    /// after the file is written, so a cancelled dialog or a failed write leaves the name as it was.
     /// </summary>
     public static void SaveActiveProjectAs(Form owner)
     {
@@ -1813,8 +1831,10 @@ internal sealed class ProjectFile
                     byte[] array;
                     if (ProjectFile.TryBuildEnvelope(itemModel.Page(), out array))
                     {
-                        ProjectFile.WriteFile(owner, array, saveFileDialog.FileName);
-                        itemModel.SetFileName(saveFileDialog.FileName);
+                        if (ProjectFile.WriteFile(owner, array, saveFileDialog.FileName))
+                        {
+                            itemModel.SetFileName(saveFileDialog.FileName);
+                        }
                         return;
                     }
                     Notifier.Show(owner, Strings.Get(5639));
@@ -1825,9 +1845,10 @@ internal sealed class ProjectFile
 
     /// <summary>
     /// Writes the bytes, replacing any existing file. The parent folder is created first so a new
-    /// project folder needs no separate step. Errors are shown to the user rather than thrown.
+    /// project folder needs no separate step. Errors are shown to the user rather than thrown, and
+    /// give false.
     /// </summary>
-    private static void WriteFile(Form owner, byte[] systemFileData, string fileName)
+    private static bool WriteFile(Form owner, byte[] systemFileData, string fileName)
     {
         try
         {
@@ -1835,18 +1856,20 @@ internal sealed class ProjectFile
             {
                 Directory.CreateDirectory(Directory.GetParent(fileName).ToString());
             }
-            FileStream fileStream = new FileStream(fileName, FileMode.Create);
-            if (systemFileData != null)
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
             {
-                fileStream.Write(systemFileData, 0, systemFileData.Length);
+                if (systemFileData != null)
+                {
+                    fileStream.Write(systemFileData, 0, systemFileData.Length);
+                }
             }
-            fileStream.Close();
         }
         catch (Exception ex)
         {
             Notifier.Show(owner, ex.Message.ToString());
-            return;
+            return false;
         }
+        return true;
     }
 
     /// <summary>
@@ -1907,9 +1930,10 @@ internal sealed class ProjectFile
                         Crypt.Encrypt(array);
                         list.AddRange(array);
                         byte[] array2 = list.ToArray();
-                        FileStream fileStream = new FileStream(fileName, FileMode.Create);
-                        fileStream.Write(array2, 0, array2.Length);
-                        fileStream.Close();
+                        using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
+                        {
+                            fileStream.Write(array2, 0, array2.Length);
+                        }
                         return true;
                     }
                 }

@@ -504,7 +504,7 @@ public sealed class SignalConfigPanel : UserControl
 		// analogRules in LocalizeControls.
 		squelchLabel.Visible = currentRules.SupportsSquelchLevel;
 		squelchComboBox.Visible = currentRules.SupportsSquelchLevel;
-		talkaroundCheckBox.Visible = digitalRules.SupportsTalkaround;
+		talkaroundCheckBox.Visible = currentRules.SupportsTalkaround;
 		rxFrequencyLabel.Visible = ((Control)rxFrequencyTextBox).Visible = currentRules.SupportsRxFrequency;
 		levelLabel.Visible = levelComboBox.Visible = currentRules.SupportsLevel;
 		txFrequencyLabel.Visible = ((Control)txFrequencyTextBox).Visible = currentRules.SupportsTxFrequency;
@@ -1565,9 +1565,9 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		if (digitalRules.SupportsChoice)
 		{
-			// The index is stored, not the choice value, so with entry 1 removed the stored number
-			// differs from the SelectedValue. For example, value 2 saves as index 1.
-			settings.Choice = choiceComboBox.SelectedIndex;
+			// The choice value is stored, not the index, since loading selects by value. With entry
+			// 1 removed, value 2 sits at index 1 and still saves as 2.
+			settings.Choice = (int)choiceComboBox.SelectedValue;
 		}
 	}
 
@@ -1768,7 +1768,7 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		if (compositeRules.SupportsChoice)
 		{
-			settings.Choice = choiceComboBox.SelectedIndex;
+			settings.Choice = (int)choiceComboBox.SelectedValue;
 		}
 		if (compositeRules.SupportsRxArea)
 		{

@@ -20,11 +20,14 @@ public class ProjectFileTests
     public void SavedProjectOpensEqualSingleOrBatched()
     {
         foreach (var batched in new[] { false, true })
+        foreach (var empty in new[] { false, true })
         {
             PacketOptions.Batched = batched;
             try
             {
-                var page = Sample.Page();
+                // A new project has no outputs, receive groups or scan entries: empty sections.
+                var page = empty ? WizardPage.CreatePage(ProductCatalog.adt(), ProductCatalog.adt().Band, true) : Sample.Page();
+                page.Data().General().Password("secret");
                 var opened = Open("secret", Save(page));
                 Assert.NotNull(opened);
                 Same.Check(page.Data(), opened.Data());

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using JALBETIX.DP104.BaseClass.Datas;
 using Xunit;
@@ -119,6 +120,28 @@ public class XmlTests
             var entry = new ChannelEntry();
             Assert.True((bool)Call("ReadScanEntry", document.DocumentElement, entry, rules));
             Assert.Equal(expected, entry.Talkback());
+        }
+    }
+
+    [Fact]
+    public void ImportOfAFileThatIsNotXmlFailsWithoutThrowing()
+    {
+        var path = Path.Combine(Path.GetTempPath(), "not-xml.xml");
+        File.WriteAllText(path, "not xml");
+        using (var owner = new Form { IsMdiContainer = true })
+        using (var timer = new Timer { Interval = 100 })
+        {
+            // Fills in and confirms the file dialog that the import opens.
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+            Assert.False(ProjectFile.ImportProject(owner, out _));
         }
     }
 }
