@@ -13,10 +13,7 @@ public class XmlTests
 
     private static object Call(string name, params object[] args)
     {
-        var methods = typeof(ProjectFile).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
-            .Where(m => m.Name == name && m.GetParameters().Length == args.Length).ToList();
-        var method = methods.Count == 1 ? methods[0] : methods.Single(m => m.GetParameters().Last().ParameterType == args.Last().GetType());
-        return method.Invoke(null, args);
+        return typeof(ProjectFile).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
     }
 
     private static XmlDocument Export(WizardPage page)
@@ -33,39 +30,33 @@ public class XmlTests
         return document;
     }
 
-    /// <summary>Reads an export section by section, in the order and with the readers ImportProject uses.</summary>
+    /// <summary>Runs File > Import XML on the file, confirming its dialogs, and gives what it returns.</summary>
+    private static bool ImportFile(Form owner, string path)
+    {
+        using (var timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                var fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (fileName != null) fileName.Text = path;
+                (dialog.AcceptButton as Button ?? dialog.Controls.OfType<Button>().First(b => b.Text == "Open")).PerformClick();
+            };
+            timer.Start();
+            return ProjectFile.ImportProject(owner, out _);
+        }
+    }
+
     private static WizardPage Import(XmlDocument document)
     {
-        ProductNode node = null;
-        InstallContext context = null;
-        var args = new object[] { document, node, context };
-        Assert.True((bool)Call("ReadDevice", args));
-        var page = WizardPage.CreatePage((ProductNode)args[1], (InstallContext)args[2], true);
-        var data = page.Data();
-        Assert.True((bool)Call("ReadGeneral", document, data.General(), data.IdentityRules(), data.GeneralAddress()));
-        var root = document.SelectSingleNode(D(760895346));
-        var book = root.SelectSingleNode(D(760895303));
-        Assert.True((bool)Call("ReadSignals", book.SelectSingleNode(D(760895279)), data.Signals(), data.SignalRules(), data.AnalogAddress(), false));
-        Assert.True((bool)Call("ReadSignals", book.SelectSingleNode(D(760895263)), data.Signals(), data.SignalRules(), data.DigitalAddress(), true));
-        Assert.True((bool)Call("ReadRxGroups", document, data.RxGroups(), data.RxGroupAddress()));
-        Assert.True((bool)Call("ReadZones", root.SelectSingleNode(D(760895195)), data.ZoneLimit(), data.Zones(), data.ZoneOptions()));
-        foreach (XmlNode item in root.SelectSingleNode(D(760895117)).SelectNodes(D(760895125)))
+        var path = Path.Combine(Path.GetTempPath(), "export.xml");
+        document.Save(path);
+        using (var owner = new MainForm())
         {
-            var channel = data.Zones().FindChannel(int.Parse(item[D(760898220)].InnerText));
-            channel.SetName(item[D(760898263)].InnerText);
-            channel.SetSignalType((SignalTypes)Enum.Parse(typeof(SignalTypes), item[D(760895099)].InnerText));
-            object rules = channel.SignalType == SignalTypes.Digital ? data.DigitalChannelRules()
-                : channel.SignalType == SignalTypes.Analog ? (object)data.AnalogChannelRules() : data.CompositeChannelRules();
-            Assert.True((bool)Call("ReadChannel", item, channel, rules));
+            Assert.True(ImportFile(owner, path));
+            return ((ItemModel)owner.MdiChildren.Single()).Page();
         }
-        Assert.True((bool)Call("ReadScanSettings", document, data.ScanSettings(), data.ScanSettingsRules(), data.ScanSettingsAddress()));
-        foreach (XmlNode item in root.SelectSingleNode(D(760895060)).SelectNodes(D(760895029)))
-        {
-            var entry = new ChannelEntry();
-            data.ScanList().Add(entry);
-            Assert.True((bool)Call("ReadScanEntry", item, entry, data.ScanEntryRules()));
-        }
-        return page;
     }
 
     /// <summary>The export less the elements that the import does not read back.</summary>
@@ -128,20 +119,10 @@ public class XmlTests
     {
         var path = Path.Combine(Path.GetTempPath(), "not-xml.xml");
         File.WriteAllText(path, "not xml");
-        using (var owner = new Form { IsMdiContainer = true })
-        using (var timer = new Timer { Interval = 100 })
+        using (var owner = new MainForm())
         {
-            // Fills in and confirms the file dialog that the import opens.
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog == null) return;
-                timer.Stop();
-                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            };
-            timer.Start();
-            Assert.False(ProjectFile.ImportProject(owner, out _));
+            Assert.False(ImportFile(owner, path));
+            Assert.Empty(owner.MdiChildren);
         }
     }
 }
