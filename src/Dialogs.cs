@@ -20,7 +20,7 @@ internal sealed class ProjectDialog : Form
         productComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         productComboBox.Items.AddRange(ProductCatalog.All().ToArray());
         productComboBox.SelectedIndexChanged += (sender, e) => bandLabel.Text = "Band: " + Product().Band;
-        productComboBox.SelectedItem = product ?? ProductCatalog.dgx();
+        productComboBox.SelectedItem = product ?? ProductCatalog.Root;
         Layout(this, new Label { Text = "Product:", AutoSize = true }, productComboBox, bandLabel);
         AddButtons(this);
     }

@@ -66,7 +66,7 @@ internal abstract class ProductPage : WizardPage
 internal sealed class RootPage : ProductPage
 {
     public RootPage(InstallContext context, bool flag)
-        : base(ProductCatalog.dgx(), context, flag, data =>
+        : base(ProductCatalog.Root, context, flag, data =>
         {
             Offers.Standard(data, 0x10, 4);
             data.AnalogChannelRules().Enable(Offers.Common);
@@ -86,7 +86,7 @@ internal sealed class RootPage : ProductPage
 internal sealed class FeaturePage : ProductPage
 {
     public FeaturePage(InstallContext context, bool flag, FeatureOptions options, FeatureExtras extras)
-        : base(ProductCatalog.adk(), context, flag, data =>
+        : base(ProductCatalog.Family, context, flag, data =>
         {
             Offers.Standard(data, 0x20, 16);
             data.Features().Enable("HasRxGroups", "HasAddressBook", "HasDigitalAddresses", "HasScanList");
@@ -127,7 +127,7 @@ internal sealed class FeaturePage : ProductPage
 internal sealed class ComponentsPage : ProductPage
 {
     public ComponentsPage(InstallContext context, bool flag)
-        : base(ProductCatalog.adm(), context, flag, data =>
+        : base(ProductCatalog.Mobile, context, flag, data =>
         {
             Offers.Standard(data, 0x30, 8);
             data.Features().Enable("HasRxGroups");
@@ -143,7 +143,7 @@ internal sealed class ComponentsPage : ProductPage
 internal sealed class LicensePage : ProductPage
 {
     public LicensePage(InstallContext context, bool flag)
-        : base(ProductCatalog.adp(), context, flag, data =>
+        : base(ProductCatalog.Base, context, flag, data =>
         {
             Offers.Standard(data, 0x40, 8);
             data.CompositeChannelRules().Enable(Offers.Common);
@@ -159,7 +159,7 @@ internal sealed class LicensePage : ProductPage
 internal sealed class FinishPage : ProductPage
 {
     public FinishPage(InstallContext context, bool flag)
-        : base(ProductCatalog.adq(), context, flag, data =>
+        : base(ProductCatalog.Repeater, context, flag, data =>
         {
             Offers.Standard(data, 0x50, 2);
             data.AnalogChannelRules().Enable(Offers.Common);

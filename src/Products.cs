@@ -79,23 +79,15 @@ internal sealed class ProductNode
 /// <summary>The product tree. Names and model codes are made up.</summary>
 internal static class ProductCatalog
 {
-    private static readonly ProductNode Root = new ProductNode("RX-100", "R100", 136, 174, null);
-    private static readonly ProductNode Family = new ProductNode("RX-200", "R200", 400, 480, Root);
-    private static readonly ProductNode Series = new ProductNode("RX-210", "R210", 400, 470, Family);
+    public static ProductNode Root { get; } = new ProductNode("RX-100", "R100", 136, 174, null);
+    public static ProductNode Family { get; } = new ProductNode("RX-200", "R200", 400, 480, Root);
+    public static ProductNode Series { get; } = new ProductNode("RX-210", "R210", 400, 470, Family);
     private static readonly ProductNode Compact = new ProductNode("RX-220", "R220", 350, 400, Family);
-    private static readonly ProductNode Pro = new ProductNode("RX-211", "R211", 430, 440, Series);
+    public static ProductNode Pro { get; } = new ProductNode("RX-211", "R211", 430, 440, Series);
     private static readonly ProductNode Lite = new ProductNode("RX-212", "R212", 450, 470, Series);
-    private static readonly ProductNode Mobile = new ProductNode("RX-300", "R300", 136, 174, Root);
-    private static readonly ProductNode Base = new ProductNode("RX-400", "R400", 400, 470, Root);
-    private static readonly ProductNode Repeater = new ProductNode("RX-500", "R500", 800, 870, Root);
-
-    public static ProductNode dgx() => Root;
-    public static ProductNode adk() => Family;
-    public static ProductNode adr() => Series;
-    public static ProductNode adt() => Pro;
-    public static ProductNode adm() => Mobile;
-    public static ProductNode adp() => Base;
-    public static ProductNode adq() => Repeater;
+    public static ProductNode Mobile { get; } = new ProductNode("RX-300", "R300", 136, 174, Root);
+    public static ProductNode Base { get; } = new ProductNode("RX-400", "R400", 400, 470, Root);
+    public static ProductNode Repeater { get; } = new ProductNode("RX-500", "R500", 800, 870, Root);
 
     /// <summary>Every product, parents before their children.</summary>
     internal static IEnumerable<ProductNode> All()
@@ -151,13 +143,13 @@ internal sealed class DeviceDescriptor
         return identity;
     }
 
-    public void __nb60eb35e6048b1f87b8981f9(string name)
+    public void SetProductName(string name)
     {
         productName = name;
     }
 
     /// <summary>Checks that the product offers the band and binds it to this device.</summary>
-    public void chk(InstallContext value)
+    public void CheckContext(InstallContext value)
     {
         if (!product.Band.Equals(value))
         {

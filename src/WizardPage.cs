@@ -15,21 +15,21 @@ internal abstract partial class WizardPage
 
         WizardPage page;
 
-        // Order matters: exact matches on adk and adr are tested before their children, so adk
-        // itself gets a plain FeaturePage with no descriptor set up.
-        if (node == ProductCatalog.dgx())
+        // Order matters: exact matches on Family and Series are tested before their children, so
+        // Family itself gets a plain FeaturePage with no descriptor set up.
+        if (node == ProductCatalog.Root)
         {
             page = new RootPage(context, flag);
         }
-        else if (node == ProductCatalog.adk())
+        else if (node == ProductCatalog.Family)
         {
             page = new FeaturePage(context, flag, null, null);
         }
-        else if (node.Parent == ProductCatalog.adk())
+        else if (node.Parent == ProductCatalog.Family)
         {
-            // adr is itself a child of adk, so it lands here and gets FeatureOptions, while its
-            // own children are handled by the next branch.
-            if (node == ProductCatalog.adr())
+            // Series is itself a child of Family, so it lands here and gets FeatureOptions, while
+            // its own children are handled by the next branch.
+            if (node == ProductCatalog.Series)
             {
                 page = new FeaturePage(context, flag, new FeaturePage.FeatureOptions(), null);
             }
@@ -37,16 +37,16 @@ internal abstract partial class WizardPage
             {
                 page = new FeaturePage(context, flag, null, null);
             }
-            // Children of adk take the product name, a DeviceDescriptor built from the node, and a
-            // check against the context.
-            page.Data().Descriptor().__nb60eb35e6048b1f87b8981f9(node.ProductName);
+            // Children of Family take the product name, a DeviceDescriptor built from the node, and
+            // a check against the context.
+            page.Data().Descriptor().SetProductName(node.ProductName);
             page.Data().SetDescriptor(new DeviceDescriptor(node));
-            page.Data().Descriptor().chk(context);
+            page.Data().Descriptor().CheckContext(context);
         }
-        else if (node.Parent == ProductCatalog.adr())
+        else if (node.Parent == ProductCatalog.Series)
         {
-            // Every child of adr gets FeatureOptions; only adt also gets FeatureExtras.
-            if (node == ProductCatalog.adt())
+            // Every child of Series gets FeatureOptions; only Pro also gets FeatureExtras.
+            if (node == ProductCatalog.Pro)
             {
                 page = new FeaturePage(context, flag, new FeaturePage.FeatureOptions(), new FeaturePage.FeatureExtras());
             }
@@ -55,20 +55,20 @@ internal abstract partial class WizardPage
                 page = new FeaturePage(context, flag, new FeaturePage.FeatureOptions(), null);
             }
 
-            // Same setup steps as for children of adk.
-            page.Data().Descriptor().__nb60eb35e6048b1f87b8981f9(node.ProductName);
+            // Same setup steps as for children of Family.
+            page.Data().Descriptor().SetProductName(node.ProductName);
             page.Data().SetDescriptor(new DeviceDescriptor(node));
-            page.Data().Descriptor().chk(context);
+            page.Data().Descriptor().CheckContext(context);
         }
-        else if (node == ProductCatalog.adm())
+        else if (node == ProductCatalog.Mobile)
         {
             page = new ComponentsPage(context, flag);
         }
-        else if (node == ProductCatalog.adp())
+        else if (node == ProductCatalog.Base)
         {
             page = new LicensePage(context, flag);
         }
-        else if (node == ProductCatalog.adq())
+        else if (node == ProductCatalog.Repeater)
         {
             page = new FinishPage(context, flag);
         }

@@ -14,7 +14,7 @@ public class ChannelPanelTests : IDisposable
 
     public ChannelPanelTests()
     {
-        window = new ItemModel(WizardPage.CreatePage(ProductCatalog.adt(), ProductCatalog.adt().Band, true));
+        window = new ItemModel(WizardPage.CreatePage(ProductCatalog.Pro, ProductCatalog.Pro.Band, true));
         window.Show();
         tree = Find<TreeView>(window);
         Choose(SignalTypes.Digital);

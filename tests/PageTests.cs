@@ -9,26 +9,26 @@ public class PageTests
     [Fact]
     public void CreatePageGivesEachBranchItsPageClassAndDescriptor()
     {
-        var adkChild = ProductCatalog.All().Single(n => n.Parent == ProductCatalog.adk() && n != ProductCatalog.adr());
-        var adrChild = ProductCatalog.All().Single(n => n.Parent == ProductCatalog.adr() && n != ProductCatalog.adt());
-        Assert.IsType<RootPage>(New(ProductCatalog.dgx()));
-        Assert.IsType<ComponentsPage>(New(ProductCatalog.adm()));
-        Assert.IsType<LicensePage>(New(ProductCatalog.adp()));
-        Assert.IsType<FinishPage>(New(ProductCatalog.adq()));
-        foreach (var node in new[] { ProductCatalog.adk(), adkChild, ProductCatalog.adr(), ProductCatalog.adt(), adrChild })
+        var familyChild = ProductCatalog.All().Single(n => n.Parent == ProductCatalog.Family && n != ProductCatalog.Series);
+        var seriesChild = ProductCatalog.All().Single(n => n.Parent == ProductCatalog.Series && n != ProductCatalog.Pro);
+        Assert.IsType<RootPage>(New(ProductCatalog.Root));
+        Assert.IsType<ComponentsPage>(New(ProductCatalog.Mobile));
+        Assert.IsType<LicensePage>(New(ProductCatalog.Base));
+        Assert.IsType<FinishPage>(New(ProductCatalog.Repeater));
+        foreach (var node in new[] { ProductCatalog.Family, familyChild, ProductCatalog.Series, ProductCatalog.Pro, seriesChild })
         {
             var page = Assert.IsType<FeaturePage>(New(node));
             Assert.Same(node, page.Data().Descriptor().Product());
             Assert.Equal(node.Band, page.Data().Descriptor().Context());
         }
-        // FeatureOptions (composite channels) for adr and its children, FeatureExtras (red alert) for adt alone.
-        Assert.False(New(adkChild).Data().CompositeChannelRules().SupportsRxFrequency);
-        Assert.True(New(ProductCatalog.adr()).Data().CompositeChannelRules().SupportsRxFrequency);
-        Assert.True(New(adrChild).Data().CompositeChannelRules().SupportsRxFrequency);
-        Assert.False(New(adrChild).Data().Features().HasRedAlert());
-        Assert.True(New(ProductCatalog.adt()).Data().Features().HasRedAlert());
+        // FeatureOptions (composite channels) for Series and its children, FeatureExtras (red alert) for Pro alone.
+        Assert.False(New(familyChild).Data().CompositeChannelRules().SupportsRxFrequency);
+        Assert.True(New(ProductCatalog.Series).Data().CompositeChannelRules().SupportsRxFrequency);
+        Assert.True(New(seriesChild).Data().CompositeChannelRules().SupportsRxFrequency);
+        Assert.False(New(seriesChild).Data().Features().HasRedAlert());
+        Assert.True(New(ProductCatalog.Pro).Data().Features().HasRedAlert());
         Assert.Null(New(new ProductNode("X", "X", 1, 2, null)));
-        Assert.Null(WizardPage.CreatePage(null, ProductCatalog.adq().Band, true));
+        Assert.Null(WizardPage.CreatePage(null, ProductCatalog.Repeater.Band, true));
     }
 
     [Fact]
@@ -49,7 +49,7 @@ public class PageTests
     [Fact]
     public void ValidateRefusesAChannelOutsideTheBand()
     {
-        var data = New(ProductCatalog.adq()).Data();
+        var data = New(ProductCatalog.Repeater).Data();
         var channel = data.Zones().Single().Channels()[0];
         channel.TxFrequency = (decimal)data.Descriptor().Context().GetMaxFrequency() + 0.5m;
         Assert.False(data.Validate(null));

@@ -26,7 +26,7 @@ public class ProjectFileTests
             try
             {
                 // A new project has no outputs, receive groups or scan entries: empty sections.
-                var page = empty ? WizardPage.CreatePage(ProductCatalog.adt(), ProductCatalog.adt().Band, true) : Sample.Page();
+                var page = empty ? WizardPage.CreatePage(ProductCatalog.Pro, ProductCatalog.Pro.Band, true) : Sample.Page();
                 page.Data().General().Password("secret");
                 var opened = Open("secret", Save(page));
                 Assert.NotNull(opened);
@@ -82,7 +82,7 @@ public class ProjectFileTests
     [Fact]
     public void RecordOfUnknownSectionOrShortLengthIsNotApplied()
     {
-        var data = WizardPage.CreatePage(ProductCatalog.adt(), ProductCatalog.adt().Band, false).Data();
+        var data = WizardPage.CreatePage(ProductCatalog.Pro, ProductCatalog.Pro.Band, false).Data();
         var zone = PacketBuilder.Frame(Markers.Command(), PacketBuilder.Build(ConfigSection.Zone, 0, Encoder.Encode(0, new SignalGroup(), null), 1));
         Assert.True(Crypt.ApplyRecord(zone, data));
         var unknown = (byte[])zone.Clone();

@@ -8,7 +8,7 @@ internal static class Sample
 {
     public static WizardPage Page()
     {
-        var node = ProductCatalog.adt();
+        var node = ProductCatalog.Pro;
         var page = WizardPage.CreatePage(node, node.Band, true);
         var data = page.Data();
         data.General().Password("secret");

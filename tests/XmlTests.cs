@@ -102,7 +102,7 @@ public class XmlTests
     [Fact]
     public void TalkbackReadsBoolOrTheAlternateToken()
     {
-        var rules = WizardPage.CreatePage(ProductCatalog.adt(), ProductCatalog.adt().Band, false).Data().ScanEntryRules();
+        var rules = WizardPage.CreatePage(ProductCatalog.Pro, ProductCatalog.Pro.Band, false).Data().ScanEntryRules();
         foreach (var (text, expected) in new[] { ("True", true), (D(760904103), true), ("other", false) })
         {
             var document = new XmlDocument();
