@@ -73,11 +73,11 @@ internal sealed class ProjectFile
     /// <summary>
     /// Opens a project file and rebuilds its page. The file holds a 16-byte header, then a 32-byte
     /// encrypted block that carries the device identity, then the encrypted payload from byte 48
-    /// on. configFileName holds the password to try first, not a path. It returns false, with
+    /// on. password is the one to try first. It returns false, with
     /// systemConfig null, on a wrong header, an unknown device, a payload that does not parse, any
     /// exception, or when the user cancels the password prompt.
     /// </summary>
-    internal static bool TryOpenEnvelope(Form owner, string configFileName, byte[] configFileData, out WizardPage systemConfig)
+    internal static bool TryOpenEnvelope(Form owner, string password, byte[] configFileData, out WizardPage systemConfig)
     {
         try
         {
@@ -102,9 +102,9 @@ internal sealed class ProjectFile
                     // prompt.
                     for (;;)
                     {
-                        Crypt.SetKey(configFileName);
+                        Crypt.SetKey(password);
                         array = Crypt.Decrypt(array4);
-                        if (string.IsNullOrEmpty(configFileName))
+                        if (string.IsNullOrEmpty(password))
                         {
                             flag = true;
                         }
@@ -116,7 +116,7 @@ internal sealed class ProjectFile
                         // one before asking the user.
                         if (!flag)
                         {
-                            configFileName = string.Empty;
+                            password = string.Empty;
                         }
                         else
                         {
@@ -129,7 +129,7 @@ internal sealed class ProjectFile
                                 Log.Error(StringDecoder.Decode(760894480));
                                 return false;
                             }
-                            configFileName = passwordDialog.Password();
+                            password = passwordDialog.Password();
                         }
                     }
                     // The 16-byte device identity sits at offset 8 of the decrypted device block,
@@ -150,7 +150,7 @@ internal sealed class ProjectFile
                         {
                             // The password that worked is stored on the page, so a later save
                             // encrypts with the same key.
-                            systemConfig.Data().General().Password(configFileName);
+                            systemConfig.Data().General().Password(password);
                             return true;
                         }
                     }
@@ -174,34 +174,34 @@ internal sealed class ProjectFile
     /// after the 16-byte GUID. A wrong marker or a record the page rejects stops it with false. A
     /// payload shorter than 6 bytes is rejected.
     /// </summary>
-    private static bool ParsePayload(byte[] systemTelegram, WizardPage systemConfig)
+    private static bool ParsePayload(byte[] payload, WizardPage systemConfig)
     {
-        int num = 16;
-        int num2 = 0;
-        if (systemTelegram.Length >= 6)
+        int offset = 16;
+        int length = 0;
+        if (payload.Length >= 6)
         {
             // The loop stops once fewer than 7 bytes remain after the current offset, because even
             // an empty record needs 6.
-            while (num + 6 < systemTelegram.Length)
+            while (offset + 6 < payload.Length)
             {
-                if (systemTelegram[num] != Markers.Head() || systemTelegram[num + 1] != Markers.Command())
+                if (payload[offset] != Markers.Head() || payload[offset + 1] != Markers.Command())
                 {
                     return false;
                 }
-                num2 = ByteReader.ReadLength(systemTelegram, num + 2);
-                if (systemTelegram[num + 5 + num2] != Markers.Tail())
+                length = ByteReader.ReadLength(payload, offset + 2);
+                if (payload[offset + 5 + length] != Markers.Tail())
                 {
                     return false;
                 }
-                byte[] array = new byte[6 + num2];
-                Array.Copy(systemTelegram, num, array, 0, array.Length);
-                if (!Crypt.ApplyRecord(array, systemConfig.Data()))
+                byte[] record = new byte[6 + length];
+                Array.Copy(payload, offset, record, 0, record.Length);
+                if (!Crypt.ApplyRecord(record, systemConfig.Data()))
                 {
                     return false;
                 }
                 // Advances by the full record size, so the next head byte must follow the tail
                 // directly with no padding.
-                num += array.Length;
+                offset += record.Length;
             }
             return true;
         }
@@ -511,19 +511,19 @@ internal sealed class ProjectFile
     /// Byte-by-byte equality. The same reference, including two nulls, counts as equal. A null
     /// array or a length mismatch counts as unequal.
     /// </summary>
-    private static bool BytesEqual(byte[] systemTelegram1, byte[] systemTelegram2)
+    private static bool BytesEqual(byte[] left, byte[] right)
     {
-        if (systemTelegram1 == systemTelegram2)
+        if (left == right)
         {
             return true;
         }
-        if (systemTelegram1 == null || systemTelegram2 == null || systemTelegram1.Length != systemTelegram2.Length)
+        if (left == null || right == null || left.Length != right.Length)
         {
             return false;
         }
-        for (int i = 0; i < systemTelegram1.Length; i++)
+        for (int i = 0; i < left.Length; i++)
         {
-            if (systemTelegram1[i] != systemTelegram2[i])
+            if (left[i] != right[i])
             {
                 return false;
             }
@@ -544,8 +544,8 @@ internal sealed class ProjectFile
             if (projectDialog.ShowDialog(owner) == DialogResult.OK)
             {
                 WizardPage systemConfig = WizardPage.CreatePage(projectDialog.Product(), projectDialog.Context(), true);
-                string formCaption = ProjectFile.NextFileName(owner, projectDialog.Product().ProductName);
-                ProjectFile.ShowProjectForm(owner, systemConfig, formCaption);
+                string fileName = ProjectFile.NextFileName(owner, projectDialog.Product().ProductName);
+                ProjectFile.ShowProjectForm(owner, systemConfig, fileName);
             }
         }
     }
@@ -559,9 +559,9 @@ internal sealed class ProjectFile
         if (owner != null && owner.IsMdiContainer)
         {
             WizardPage page = child.Page();
-            string formCaption = ProjectFile.NextFileName(owner, page.Data().Descriptor().Product().ProductName);
+            string fileName = ProjectFile.NextFileName(owner, page.Data().Descriptor().Product().ProductName);
             child.MdiParent = owner;
-            child.SetFileName(formCaption);
+            child.SetFileName(fileName);
             child.UpdateTitle();
             child.Show();
             // A direct call with null event args refreshes the Window menu right away, with the
@@ -600,7 +600,7 @@ internal sealed class ProjectFile
     /// Tells whether any project window in the MDI parent already uses this file name. Children of
     /// other form types fail the cast and are skipped.
     /// </summary>
-    private static bool IsFileNameOpen(Form owner, string formCaption)
+    private static bool IsFileNameOpen(Form owner, string fileName)
     {
         if (owner != null && owner.IsMdiContainer)
         {
@@ -615,7 +615,7 @@ internal sealed class ProjectFile
                 {
                     continue;
                 }
-                if (itemModel != null && itemModel.FileName() == formCaption)
+                if (itemModel != null && itemModel.FileName() == fileName)
                 {
                     return true;
                 }
@@ -629,7 +629,7 @@ internal sealed class ProjectFile
     /// Opens the page in a new child window. A window that disposed itself while being built is
     /// never shown or hooked up.
     /// </summary>
-    private static void ShowProjectForm(Form owner, WizardPage systemConfig, string formCaption)
+    private static void ShowProjectForm(Form owner, WizardPage systemConfig, string fileName)
     {
         if (owner != null && owner.IsMdiContainer)
         {
@@ -637,7 +637,7 @@ internal sealed class ProjectFile
             if (!itemModel.IsDisposed)
             {
                 itemModel.MdiParent = owner;
-                itemModel.SetFileName(formCaption);
+                itemModel.SetFileName(fileName);
                 itemModel.UpdateTitle();
                 itemModel.Show();
                 ProjectFile.OnProjectFormClosed(itemModel, null);
@@ -1028,7 +1028,7 @@ internal sealed class ProjectFile
     /// Reads the whole file into a byte array. The length is cast to int, and a single Read is
     /// trusted to fill it. Any exception gives false. The password argument is not used here.
     /// </summary>
-    private static bool ReadFile(Form owner, ref string systemConfigFormCaption, string fileName, ref byte[] systemFileData)
+    private static bool ReadFile(Form owner, ref string password, string fileName, ref byte[] systemFileData)
     {
         try
         {
@@ -1131,7 +1131,7 @@ internal sealed class ProjectFile
     /// Reads radio ID and timeout only when the rules allow them. A missing section counts as
     /// success and leaves the defaults. Non-numeric text throws and gives false.
     /// </summary>
-    private static bool ReadGeneral(ref XmlDocument systemConfigXmlDoc, GeneralSettings systemConfigIdentity, GeneralRules systemConfiguration, byte scanAddress)
+    private static bool ReadGeneral(ref XmlDocument systemConfigXmlDoc, GeneralSettings general, GeneralRules rules, byte address)
     {
         try
         {
@@ -1142,15 +1142,15 @@ internal sealed class ProjectFile
                 XmlElement xmlElement = xmlNode2[StringDecoder.Decode(760895039)];
                 string innerText = xmlElement.InnerText;
                 string text = null;
-                if (systemConfiguration.HasRadioId())
+                if (rules.HasRadioId())
                 {
-                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760893843), systemConfigIdentity.RadioId().ToString());
-                    systemConfigIdentity.SetRadioId(Convert.ToInt32(text));
+                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760893843), general.RadioId().ToString());
+                    general.SetRadioId(Convert.ToInt32(text));
                 }
-                if (systemConfiguration.HasTimeout())
+                if (rules.HasTimeout())
                 {
-                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760893794), systemConfigIdentity.Timeout().ToString());
-                    systemConfigIdentity.SetTimeout(Convert.ToInt32(text));
+                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760893794), general.Timeout().ToString());
+                    general.SetTimeout(Convert.ToInt32(text));
                 }
                 return true;
             }
@@ -1168,13 +1168,13 @@ internal sealed class ProjectFile
     /// one this device uses is skipped as a success, not a failure. Entries are matched by signal
     /// type and ID, and created when missing.
     /// </summary>
-    private static bool ReadSignals(XmlNode systemConfigXmlNode, SignalDirectory systemSettings, AddressRules systemScanAddress, byte systemScanAddressValue, bool isDigital)
+    private static bool ReadSignals(XmlNode systemConfigXmlNode, SignalDirectory signals, AddressRules rules, byte address, bool isDigital)
     {
         try
         {
             XmlElement xmlElement = systemConfigXmlNode[StringDecoder.Decode(760895039)];
             string innerText = xmlElement.InnerText;
-            if (systemScanAddressValue.ToString() != innerText)
+            if (address.ToString() != innerText)
             {
                 return true;
             }
@@ -1195,12 +1195,12 @@ internal sealed class ProjectFile
             {
                 XmlNode xmlNode = (XmlNode)obj;
                 text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760898220), StringDecoder.Decode(760895079));
-                CommandOption commandOption = systemSettings.Find(signalType, Convert.ToInt32(text));
+                CommandOption commandOption = signals.Find(signalType, Convert.ToInt32(text));
                 if (commandOption == null)
                 {
                     commandOption = new CommandOption();
                     commandOption.ID = Convert.ToInt32(text);
-                    systemSettings.Add(commandOption);
+                    signals.Add(commandOption);
                 }
                 commandOption.SetSignalType(signalType);
                 commandOption.Name = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760898263), string.Empty);
@@ -1222,7 +1222,7 @@ internal sealed class ProjectFile
     /// whatever the group already holds. A group without a member list element throws and fails the
     /// import.
     /// </summary>
-    private static bool ReadRxGroups(ref XmlDocument systemConfigXmlDoc, RxGroupList systemCall, byte scanAddress)
+    private static bool ReadRxGroups(ref XmlDocument systemConfigXmlDoc, RxGroupList rxGroups, byte address)
     {
         try
         {
@@ -1238,12 +1238,12 @@ internal sealed class ProjectFile
                 {
                     XmlNode xmlNode3 = (XmlNode)obj;
                     text = ProjectFile.GetChildText(xmlNode3, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
-                    AddressItem addressItem = systemCall.Find(Convert.ToInt32(text));
+                    AddressItem addressItem = rxGroups.Find(Convert.ToInt32(text));
                     if (addressItem == null)
                     {
                         addressItem = new AddressItem();
                         addressItem.ID = Convert.ToInt32(text);
-                        systemCall.Add(addressItem);
+                        rxGroups.Add(addressItem);
                     }
                     text = ProjectFile.GetChildText(xmlNode3, StringDecoder.Decode(760898263), string.Empty);
                     addressItem.Name = text;
@@ -1267,12 +1267,12 @@ internal sealed class ProjectFile
     }
 
     /// <summary>
-    /// Reads zones and the channel IDs they hold. At most addressEffectiveRange zones stay enabled:
+    /// Reads zones and the channel IDs they hold. At most zoneLimit zones stay enabled:
     /// once that many enabled zones are counted, every later zone is forced off whatever the file
     /// says. For example, a limit of 2 with files marking zones A, B and C enabled keeps A and B
     /// and disables C. Channels are looked up across all zones and only created when missing.
     /// </summary>
-    private static bool ReadZones(XmlNode systemConfigXmlNode, int addressEffectiveRange, ZoneList zones, ZoneRules channels)
+    private static bool ReadZones(XmlNode systemConfigXmlNode, int zoneLimit, ZoneList zones, ZoneRules rules)
     {
         try
         {
@@ -1292,7 +1292,7 @@ internal sealed class ProjectFile
                 }
                 text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760898263), string.Empty);
                 zone.SetName(text);
-                if (num < addressEffectiveRange)
+                if (num < zoneLimit)
                 {
                     text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760893688), StringDecoder.Decode(760893643));
                     bool flag = Convert.ToBoolean(text);
@@ -1340,29 +1340,29 @@ internal sealed class ProjectFile
     /// Reads the fields common to every channel type, each gated by the rule set. A missing element
     /// keeps the current value, while text that does not parse fails the whole channel.
     /// </summary>
-    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, ISignalRules signalingSystemTypes)
+    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, ISignalRules rules)
     {
         try
         {
             string text = null;
             text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893663), zoneChannel.Power().ToString());
             zoneChannel.SetPower(Convert.ToInt32(text));
-            if (signalingSystemTypes.SupportsRxOnly)
+            if (rules.SupportsRxOnly)
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893611), zoneChannel.RxOnly.ToString());
                 zoneChannel.SetRxOnly(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.SupportsRxFrequency)
+            if (rules.SupportsRxFrequency)
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893628), zoneChannel.RxFrequency.ToString());
                 zoneChannel.SetRxFrequency(Convert.ToDecimal(text));
             }
-            if (signalingSystemTypes.HasSquelchMode())
+            if (rules.HasSquelchMode())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893578), zoneChannel.SquelchMode().ToString());
                 zoneChannel.SetSquelchMode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.SupportsTxFrequency)
+            if (rules.SupportsTxFrequency)
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893595), zoneChannel.TxFrequency.ToString());
                 zoneChannel.SetTxFrequency(Convert.ToDecimal(text));
@@ -1379,45 +1379,45 @@ internal sealed class ProjectFile
     /// <summary>
     /// Analog channel: common fields first, then the analog-only fields the rules allow.
     /// </summary>
-    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, AnalogRules signalingSystemTypes)
+    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, AnalogRules rules)
     {
         try
         {
-            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes))
+            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)rules))
             {
                 return false;
             }
             string text = null;
             int num;
-            if (signalingSystemTypes.HasRxCode())
+            if (rules.HasRxCode())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893545), zoneChannel.RxCode().ToString());
                 zoneChannel.SetRxCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasTxCode())
+            if (rules.HasTxCode())
             {
                 num = zoneChannel.TxCode();
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893558), num.ToString());
                 zoneChannel.SetTxCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasSignalCode())
+            if (rules.HasSignalCode())
             {
                 num = zoneChannel.SignalCode();
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893510), num.ToString());
                 zoneChannel.SetSignalCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasCompander())
+            if (rules.HasCompander())
             {
                 bool flag = zoneChannel.Compander();
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893532), flag.ToString());
                 zoneChannel.SetCompander(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasReverseBurst())
+            if (rules.HasReverseBurst())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
                 zoneChannel.SetReverseBurst(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.SupportsTones)
+            if (rules.SupportsTones)
             {
                 zoneChannel.SetTxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893503), zoneChannel.TxTone));
                 zoneChannel.SetRxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893490), zoneChannel.RxTone));
@@ -1426,34 +1426,34 @@ internal sealed class ProjectFile
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
                 zoneChannel.SetTxToneType(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasPttId())
+            if (rules.HasPttId())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894437), zoneChannel.PttId().ToString());
                 zoneChannel.SetPttId(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasDtmf())
+            if (rules.HasDtmf())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894453), zoneChannel.DtmfIndex().ToString());
                 zoneChannel.SetDtmfIndex(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasTwoTone())
+            if (rules.HasTwoTone())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894429), zoneChannel.TwoTone().ToString());
                 zoneChannel.SetTwoTone(Convert.ToBoolean(text));
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894375), zoneChannel.TwoToneIndex().ToString());
                 zoneChannel.SetTwoToneIndex(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasSelectiveCall())
+            if (rules.HasSelectiveCall())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894386), zoneChannel.SelectiveCall().ToString());
                 zoneChannel.SetSelectiveCall(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasAlarmSystem())
+            if (rules.HasAlarmSystem())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894340), zoneChannel.AlarmSystem().ToString());
                 zoneChannel.SetAlarmSystem(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasAutoReset())
+            if (rules.HasAutoReset())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894316), zoneChannel.AutoReset().ToString());
                 zoneChannel.SetAutoReset(Convert.ToBoolean(text));
@@ -1470,58 +1470,58 @@ internal sealed class ProjectFile
     /// <summary>
     /// Digital channel: common fields first, then the digital-only fields the rules allow.
     /// </summary>
-    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, DigitalRules signalingSystemTypes)
+    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, DigitalRules rules)
     {
         try
         {
-            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes))
+            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)rules))
             {
                 return false;
             }
             string text = null;
-            if (signalingSystemTypes.SupportsTalkaround)
+            if (rules.SupportsTalkaround)
             {
                 bool value = zoneChannel.Talkaround;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), value.ToString());
                 zoneChannel.SetTalkAround(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.SupportsTimeSlot)
+            if (rules.SupportsTimeSlot)
             {
                 int num = zoneChannel.TimeSlot;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), num.ToString());
                 zoneChannel.SetTimeSlot(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.SupportsColorCode)
+            if (rules.SupportsColorCode)
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894283), zoneChannel.ColorCode.ToString());
                 zoneChannel.SetColorCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasDigitalEmergency())
+            if (rules.HasDigitalEmergency())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894294), zoneChannel.Emergency().ToString());
                 zoneChannel.SetEmergency(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasRxGroup())
+            if (rules.HasRxGroup())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894243), zoneChannel.RxGroup().ToString());
                 zoneChannel.SetRxGroup(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasPrivacy())
+            if (rules.HasPrivacy())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894259), zoneChannel.Privacy().ToString());
                 zoneChannel.SetPrivacy(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasEmergencySystem())
+            if (rules.HasEmergencySystem())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894238), zoneChannel.EmergencySystem().ToString());
                 zoneChannel.SetEmergencySystem(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasPrivacyKey())
+            if (rules.HasPrivacyKey())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894185), zoneChannel.PrivacyKey().ToString());
                 zoneChannel.SetPrivacyKey(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasContact())
+            if (rules.HasContact())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894198), zoneChannel.Contact().ToString());
                 zoneChannel.SetContact(Convert.ToInt32(text));
@@ -1539,92 +1539,92 @@ internal sealed class ProjectFile
     /// Composite channel: common fields, then both the digital and the analog field sets, in the
     /// same order WriteChannel uses for this type.
     /// </summary>
-    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, CompositeRules signalingSystemTypes)
+    private static bool ReadChannel(XmlNode systemConfigXmlNode, ChannelSettings zoneChannel, CompositeRules rules)
     {
         try
         {
-            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)signalingSystemTypes))
+            if (!ProjectFile.ReadChannel(systemConfigXmlNode, zoneChannel, (ISignalRules)rules))
             {
                 return false;
             }
             string text = null;
             int num;
-            if (signalingSystemTypes.SupportsTalkaround)
+            if (rules.SupportsTalkaround)
             {
                 bool value = zoneChannel.Talkaround;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), value.ToString());
                 zoneChannel.SetTalkAround(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.SupportsTimeSlot)
+            if (rules.SupportsTimeSlot)
             {
                 int num2 = zoneChannel.TimeSlot;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), num2.ToString());
                 zoneChannel.SetTimeSlot(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.SupportsColorCode)
+            if (rules.SupportsColorCode)
             {
                 num = zoneChannel.ColorCode;
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894283), num.ToString());
                 zoneChannel.SetColorCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasDigitalEmergency())
+            if (rules.HasDigitalEmergency())
             {
                 bool flag = zoneChannel.Emergency();
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894294), flag.ToString());
                 zoneChannel.SetEmergency(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasRxGroup())
+            if (rules.HasRxGroup())
             {
                 num = zoneChannel.RxGroup();
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894243), num.ToString());
                 zoneChannel.SetRxGroup(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasPrivacy())
+            if (rules.HasPrivacy())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894259), zoneChannel.Privacy().ToString());
                 zoneChannel.SetPrivacy(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasEmergencySystem())
+            if (rules.HasEmergencySystem())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894238), zoneChannel.EmergencySystem().ToString());
                 zoneChannel.SetEmergencySystem(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasPrivacyKey())
+            if (rules.HasPrivacyKey())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894185), zoneChannel.PrivacyKey().ToString());
                 zoneChannel.SetPrivacyKey(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasContact())
+            if (rules.HasContact())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894198), zoneChannel.Contact().ToString());
                 zoneChannel.SetContact(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasRxCode())
+            if (rules.HasRxCode())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893545), zoneChannel.RxCode().ToString());
                 zoneChannel.SetRxCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasTxCode())
+            if (rules.HasTxCode())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893558), zoneChannel.TxCode().ToString());
                 zoneChannel.SetTxCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasSignalCode())
+            if (rules.HasSignalCode())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893510), zoneChannel.SignalCode().ToString());
                 zoneChannel.SetSignalCode(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasCompander())
+            if (rules.HasCompander())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893532), zoneChannel.Compander().ToString());
                 zoneChannel.SetCompander(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.HasReverseBurst())
+            if (rules.HasReverseBurst())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
                 zoneChannel.SetReverseBurst(Convert.ToBoolean(text));
             }
-            if (signalingSystemTypes.SupportsTones)
+            if (rules.SupportsTones)
             {
                 zoneChannel.SetTxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893503), zoneChannel.TxTone));
                 zoneChannel.SetRxTone(ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893490), zoneChannel.RxTone));
@@ -1633,34 +1633,34 @@ internal sealed class ProjectFile
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
                 zoneChannel.SetTxToneType(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasPttId())
+            if (rules.HasPttId())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894437), zoneChannel.PttId().ToString());
                 zoneChannel.SetPttId(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasDtmf())
+            if (rules.HasDtmf())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894453), zoneChannel.DtmfIndex().ToString());
                 zoneChannel.SetDtmfIndex(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasTwoTone())
+            if (rules.HasTwoTone())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894429), zoneChannel.TwoTone().ToString());
                 zoneChannel.SetTwoTone(Convert.ToBoolean(text));
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894375), zoneChannel.TwoToneIndex().ToString());
                 zoneChannel.SetTwoToneIndex(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasSelectiveCall())
+            if (rules.HasSelectiveCall())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894386), zoneChannel.SelectiveCall().ToString());
                 zoneChannel.SetSelectiveCall(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasAlarmSystem())
+            if (rules.HasAlarmSystem())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894340), zoneChannel.AlarmSystem().ToString());
                 zoneChannel.SetAlarmSystem(Convert.ToInt32(text));
             }
-            if (signalingSystemTypes.HasAutoReset())
+            if (rules.HasAutoReset())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894316), zoneChannel.AutoReset().ToString());
                 zoneChannel.SetAutoReset(Convert.ToBoolean(text));
@@ -1678,7 +1678,7 @@ internal sealed class ProjectFile
     /// Reads scan settings only when the section address matches this device's. Otherwise, or when
     /// the section is missing, the method returns true and leaves the settings unchanged.
     /// </summary>
-    private static bool ReadScanSettings(ref XmlDocument systemConfigXmlDoc, ScanOptions channelSquelch, ScanOptionRules channelConfigIdentity, byte channel)
+    private static bool ReadScanSettings(ref XmlDocument systemConfigXmlDoc, ScanOptions settings, ScanOptionRules rules, byte address)
     {
         try
         {
@@ -1688,20 +1688,20 @@ internal sealed class ProjectFile
             {
                 XmlElement xmlElement = xmlNode2[StringDecoder.Decode(760895039)];
                 string innerText = xmlElement.InnerText;
-                if (channel.ToString() != innerText)
+                if (address.ToString() != innerText)
                 {
                     return true;
                 }
                 string text;
-                if (channelConfigIdentity.HasLevel())
+                if (rules.HasLevel())
                 {
-                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760894161), channelSquelch.Level().ToString());
-                    channelSquelch.SetLevel(Convert.ToInt32(text));
+                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760894161), settings.Level().ToString());
+                    settings.SetLevel(Convert.ToInt32(text));
                 }
-                if (channelConfigIdentity.HasActive())
+                if (rules.HasActive())
                 {
-                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760894114), channelSquelch.Active().ToString());
-                    channelSquelch.SetActive(Convert.ToBoolean(text));
+                    text = ProjectFile.GetChildText(xmlNode2, StringDecoder.Decode(760894114), settings.Active().ToString());
+                    settings.SetActive(Convert.ToBoolean(text));
                 }
                 return true;
             }
@@ -1718,38 +1718,38 @@ internal sealed class ProjectFile
     /// Fills one scan entry from XML, including its channel list. Channel IDs of 65535 or more end
     /// the list.
     /// </summary>
-    private static bool ReadScanEntry(XmlNode systemConfigXmlNode, ChannelEntry call, ScanListRules signalingMasterIndicators)
+    private static bool ReadScanEntry(XmlNode systemConfigXmlNode, ChannelEntry entry, ScanListRules rules)
     {
         try
         {
             string text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
-            call.ID = Convert.ToInt32(text);
-            call.Name = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760898263), string.Empty);
-            if (signalingMasterIndicators.HasPriorityEnabled())
+            entry.ID = Convert.ToInt32(text);
+            entry.Name = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760898263), string.Empty);
+            if (rules.HasPriorityEnabled())
             {
-                bool value = call.PriorityEnabled();
+                bool value = entry.PriorityEnabled();
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894094), value.ToString());
-                call.SetPriorityEnabled(Convert.ToBoolean(text));
+                entry.SetPriorityEnabled(Convert.ToBoolean(text));
             }
-            if (signalingMasterIndicators.HasPriorityChannel())
+            if (rules.HasPriorityChannel())
             {
-                int num = call.PriorityChannel();
+                int num = entry.PriorityChannel();
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894106), num.ToString());
-                call.SetPriorityChannel(Convert.ToInt32(text));
+                entry.SetPriorityChannel(Convert.ToInt32(text));
             }
-            if (signalingMasterIndicators.HasScanMode())
+            if (rules.HasScanMode())
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894052), call.ScanMode().ToString());
-                call.SetScanMode(Convert.ToInt32(text));
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894052), entry.ScanMode().ToString());
+                entry.SetScanMode(Convert.ToInt32(text));
             }
-            if (signalingMasterIndicators.HasHold())
+            if (rules.HasHold())
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894064), call.Hold().ToString());
-                call.SetHold(Convert.ToInt32(text));
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894064), entry.Hold().ToString());
+                entry.SetHold(Convert.ToInt32(text));
             }
-            if (signalingMasterIndicators.HasTalkback())
+            if (rules.HasTalkback())
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894041), call.Talkback().ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894041), entry.Talkback().ToString());
                 bool flag = false;
                 // Talkback accepts either a bool literal or one fixed alternate token. Any other
                 // text reads as false.
@@ -1757,12 +1757,12 @@ internal sealed class ProjectFile
                 {
                     flag = (text == StringDecoder.Decode(760904103));
                 }
-                call.SetTalkback(flag);
+                entry.SetTalkback(flag);
             }
-            if (signalingMasterIndicators.HasRevert())
+            if (rules.HasRevert())
             {
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893994), call.Revert().ToString());
-                call.SetRevert(Convert.ToInt32(text));
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893994), entry.Revert().ToString());
+                entry.SetRevert(Convert.ToInt32(text));
             }
             XmlNode xmlNode = systemConfigXmlNode.SelectSingleNode(StringDecoder.Decode(760893697));
             XmlNodeList xmlNodeList = xmlNode.SelectNodes(StringDecoder.Decode(760893712));
@@ -1775,7 +1775,7 @@ internal sealed class ProjectFile
                 {
                     break;
                 }
-                call.AddChannel(num2);
+                entry.AddChannel(num2);
             }
             return true;
         }
@@ -2126,18 +2126,18 @@ internal sealed class ProjectFile
     /// Writes the model code and the two context numbers that ReadDevice needs to pick the product
     /// on import.
     /// </summary>
-    private static bool WriteDevice(XmlWriter systemConfigXmlWriter, DeviceDescriptor systemModel, byte scanAddress)
+    private static bool WriteDevice(XmlWriter systemConfigXmlWriter, DeviceDescriptor descriptor, byte address)
     {
         try
         {
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893927));
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), scanAddress.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), address.ToString());
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893942));
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893898), systemModel.Product().ModelCode.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893898), descriptor.Product().ModelCode.ToString());
             systemConfigXmlWriter.WriteEndElement();
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893914));
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893861), systemModel.Context().Major().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893879), systemModel.Context().Minor().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893861), descriptor.Context().Major().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893879), descriptor.Context().Minor().ToString());
             systemConfigXmlWriter.WriteEndElement();
             systemConfigXmlWriter.WriteEndElement();
             return true;
@@ -2149,17 +2149,17 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteGeneral(XmlWriter systemConfigXmlWriter, GeneralSettings systemConfigIdentity, GeneralRules systemConfiguration, byte scanAddress)
+    private static bool WriteGeneral(XmlWriter systemConfigXmlWriter, GeneralSettings general, GeneralRules rules, byte address)
     {
         try
         {
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893833));
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), scanAddress.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), address.ToString());
             string text = null;
             text = StringDecoder.Decode(760893843);
-            ProjectFile.WriteElement(systemConfigXmlWriter, text, systemConfigIdentity.RadioId().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, text, general.RadioId().ToString());
             text = StringDecoder.Decode(760893794);
-            ProjectFile.WriteElement(systemConfigXmlWriter, text, systemConfigIdentity.Timeout().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, text, general.Timeout().ToString());
             systemConfigXmlWriter.WriteEndElement();
             return true;
         }
@@ -2171,18 +2171,18 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteSignal(XmlWriter systemConfigXmlWriter, CommandOption signalingSystemAddress)
+    private static bool WriteSignal(XmlWriter systemConfigXmlWriter, CommandOption option)
     {
         try
         {
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760900200));
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), signalingSystemAddress.ID.ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), signalingSystemAddress.Name.ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760889466), signalingSystemAddress.Area().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893763), signalingSystemAddress.MessageType().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893782), ((byte)signalingSystemAddress.CallType()).ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)signalingSystemAddress.SignalType()).ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883932), signalingSystemAddress.Priority().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), option.ID.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), option.Name.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760889466), option.Area().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893763), option.MessageType().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893782), ((byte)option.CallType()).ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)option.SignalType()).ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883932), option.Priority().ToString());
             systemConfigXmlWriter.WriteEndElement();
             return true;
         }
@@ -2193,17 +2193,17 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteRxGroup(XmlWriter systemConfigXmlWriter, AddressItem systemCall)
+    private static bool WriteRxGroup(XmlWriter systemConfigXmlWriter, AddressItem rxGroup)
     {
         try
         {
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893711));
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), systemCall.ID.ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), systemCall.Name.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), rxGroup.ID.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), rxGroup.Name.ToString());
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893697));
-            for (int i = 0; i < systemCall.Count(); i++)
+            for (int i = 0; i < rxGroup.Count(); i++)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893712), systemCall[i].ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893712), rxGroup[i].ToString());
             }
             systemConfigXmlWriter.WriteEndElement();
             systemConfigXmlWriter.WriteEndElement();
@@ -2220,15 +2220,15 @@ internal sealed class ProjectFile
     /// Writes the zone fields and its channel IDs. The caller opens and closes the zone element
     /// around this call.
     /// </summary>
-    private static bool WriteZone(XmlWriter systemConfigXmlWriter, SignalGroup systemZone, byte channel)
+    private static bool WriteZone(XmlWriter systemConfigXmlWriter, SignalGroup zone, byte address)
     {
         try
         {
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), systemZone.Id().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), systemZone.Name().ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893688), systemZone.Enabled().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), zone.Id().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zone.Name().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893688), zone.Enabled().ToString());
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893697));
-            foreach (object obj in systemZone.Channels())
+            foreach (object obj in zone.Channels())
             {
                 ChannelSettings zoneChannel = (ChannelSettings)obj;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893712), zoneChannel.Id().ToString());
@@ -2247,66 +2247,66 @@ internal sealed class ProjectFile
     /// Writes the fields common to every channel type. Which optional elements appear depends on
     /// the rule set, and the typed overloads call this after ID, name and type.
     /// </summary>
-    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, ISignalRules signalingSystemTypes)
+    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, ISignalRules rules)
     {
         try
         {
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893663), zoneChannel.Power().ToString());
-            if (signalingSystemTypes.HasScanOptions())
+            if (rules.HasScanOptions())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883885), zoneChannel.ScanSkip().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883895), zoneChannel.Vox().ToString());
             }
-            if (signalingSystemTypes.SupportsRxOnly)
+            if (rules.SupportsRxOnly)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893611), zoneChannel.RxOnly.ToString());
             }
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883866), zoneChannel.Bandwidth.ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883817), zoneChannel.Squelch().ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883825), zoneChannel.Timeout.ToString());
-            signalingSystemTypes.HasReserved();
-            if (signalingSystemTypes.HasTxOffset())
+            rules.HasReserved();
+            if (rules.HasTxOffset())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883802), zoneChannel.TxFrequency.ToString());
             }
-            if (signalingSystemTypes.HasTimeoutAlert())
+            if (rules.HasTimeoutAlert())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883754), zoneChannel.Timeout.ToString());
             }
-            if (signalingSystemTypes.HasBusyLock())
+            if (rules.HasBusyLock())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883771), zoneChannel.BusyLock().ToString());
             }
-            if (signalingSystemTypes.SupportsRxFrequency)
+            if (rules.SupportsRxFrequency)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893628), zoneChannel.RxFrequency.ToString());
             }
-            if (signalingSystemTypes.SupportsSquelch)
+            if (rules.SupportsSquelch)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883721), zoneChannel.Squelch().ToString());
             }
-            if (signalingSystemTypes.HasSquelchMode())
+            if (rules.HasSquelchMode())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893578), zoneChannel.SquelchMode().ToString());
             }
-            if (signalingSystemTypes.HasBusyChannel())
+            if (rules.HasBusyChannel())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760883732), zoneChannel.BusyLock().ToString());
             }
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882658), zoneChannel.Vox().ToString());
-            if (signalingSystemTypes.HasEmergency())
+            if (rules.HasEmergency())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882637), zoneChannel.Emergency().ToString());
             }
-            if (signalingSystemTypes.HasScramble())
+            if (rules.HasScramble())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882627), zoneChannel.Scramble().ToString());
             }
-            if (signalingSystemTypes.SupportsTxFrequency)
+            if (rules.SupportsTxFrequency)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893595), zoneChannel.TxFrequency.ToString());
             }
-            if (signalingSystemTypes.SupportsBandwidth)
+            if (rules.SupportsBandwidth)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882607), zoneChannel.Bandwidth.ToString());
             }
@@ -2319,68 +2319,68 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, AnalogRules signalingSystemTypes)
+    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, AnalogRules rules)
     {
         try
         {
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), zoneChannel.Id().ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name.ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType).ToString());
-            ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)signalingSystemTypes);
-            if (signalingSystemTypes.HasRxCode())
+            ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)rules);
+            if (rules.HasRxCode())
             {
                 int num = zoneChannel.RxCode();
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893545), num.ToString());
             }
-            if (signalingSystemTypes.HasTxCode())
+            if (rules.HasTxCode())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893558), zoneChannel.TxCode().ToString());
             }
-            if (signalingSystemTypes.HasSignalCode())
+            if (rules.HasSignalCode())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893510), zoneChannel.SignalCode().ToString());
             }
-            if (signalingSystemTypes.HasCompander())
+            if (rules.HasCompander())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893532), zoneChannel.Compander().ToString());
             }
-            if (signalingSystemTypes.HasReverseBurst())
+            if (rules.HasReverseBurst())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
             }
-            if (signalingSystemTypes.SupportsTones)
+            if (rules.SupportsTones)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893503), zoneChannel.TxTone);
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893490), zoneChannel.RxTone);
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893445), zoneChannel.RxToneType().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
             }
-            if (signalingSystemTypes.HasPttId())
+            if (rules.HasPttId())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894437), zoneChannel.PttId().ToString());
             }
-            if (signalingSystemTypes.HasDtmf())
+            if (rules.HasDtmf())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894453), zoneChannel.DtmfIndex().ToString());
             }
-            if (signalingSystemTypes.HasTwoTone())
+            if (rules.HasTwoTone())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894429), zoneChannel.TwoTone().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894375), zoneChannel.TwoToneIndex().ToString());
             }
-            if (signalingSystemTypes.HasMute())
+            if (rules.HasMute())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882618), zoneChannel.Mute().ToString());
             }
-            if (signalingSystemTypes.HasSelectiveCall())
+            if (rules.HasSelectiveCall())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894386), zoneChannel.SelectiveCall().ToString());
             }
-            if (signalingSystemTypes.HasAlarmSystem())
+            if (rules.HasAlarmSystem())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894340), zoneChannel.AlarmSystem().ToString());
             }
-            if (signalingSystemTypes.HasAutoReset())
+            if (rules.HasAutoReset())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894316), zoneChannel.AutoReset().ToString());
             }
@@ -2393,47 +2393,47 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, DigitalRules signalingSystemTypes)
+    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, DigitalRules rules)
     {
         try
         {
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), zoneChannel.Id().ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name.ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType).ToString());
-            ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)signalingSystemTypes);
-            if (signalingSystemTypes.SupportsTalkaround)
+            ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)rules);
+            if (rules.SupportsTalkaround)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760903543), zoneChannel.Talkaround.ToString());
             }
-            if (signalingSystemTypes.SupportsTimeSlot)
+            if (rules.SupportsTimeSlot)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894331), zoneChannel.TimeSlot.ToString());
             }
-            if (signalingSystemTypes.SupportsColorCode)
+            if (rules.SupportsColorCode)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894283), zoneChannel.ColorCode.ToString());
             }
-            if (signalingSystemTypes.HasDigitalEmergency())
+            if (rules.HasDigitalEmergency())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894294), zoneChannel.Emergency().ToString());
             }
-            if (signalingSystemTypes.HasRxGroup())
+            if (rules.HasRxGroup())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894243), zoneChannel.RxGroup().ToString());
             }
-            if (signalingSystemTypes.HasPrivacy())
+            if (rules.HasPrivacy())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894259), zoneChannel.Privacy().ToString());
             }
-            if (signalingSystemTypes.HasEmergencySystem())
+            if (rules.HasEmergencySystem())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894238), zoneChannel.EmergencySystem().ToString());
             }
-            if (signalingSystemTypes.HasPrivacyKey())
+            if (rules.HasPrivacyKey())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894185), zoneChannel.PrivacyKey().ToString());
             }
-            if (signalingSystemTypes.HasContact())
+            if (rules.HasContact())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894198), zoneChannel.Contact().ToString());
             }
@@ -2446,106 +2446,106 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, CompositeRules signalingSystemTypes)
+    private static bool WriteChannel(XmlWriter systemConfigXmlWriter, ChannelSettings zoneChannel, CompositeRules rules)
     {
         try
         {
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), zoneChannel.Id().ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zoneChannel.Name.ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895099), ((byte)zoneChannel.SignalType).ToString());
-            ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)signalingSystemTypes);
-            if (signalingSystemTypes.SupportsTalkaround)
+            ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)rules);
+            if (rules.SupportsTalkaround)
             {
                 bool value = zoneChannel.Talkaround;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760903543), value.ToString());
             }
-            if (signalingSystemTypes.SupportsTimeSlot)
+            if (rules.SupportsTimeSlot)
             {
                 int num = zoneChannel.TimeSlot;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894331), num.ToString());
             }
-            if (signalingSystemTypes.SupportsColorCode)
+            if (rules.SupportsColorCode)
             {
                 int num = zoneChannel.ColorCode;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894283), num.ToString());
             }
-            if (signalingSystemTypes.HasDigitalEmergency())
+            if (rules.HasDigitalEmergency())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894294), zoneChannel.Emergency().ToString());
             }
-            if (signalingSystemTypes.HasRxGroup())
+            if (rules.HasRxGroup())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894243), zoneChannel.RxGroup().ToString());
             }
-            if (signalingSystemTypes.HasPrivacy())
+            if (rules.HasPrivacy())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894259), zoneChannel.Privacy().ToString());
             }
-            if (signalingSystemTypes.HasEmergencySystem())
+            if (rules.HasEmergencySystem())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894238), zoneChannel.EmergencySystem().ToString());
             }
-            if (signalingSystemTypes.HasPrivacyKey())
+            if (rules.HasPrivacyKey())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894185), zoneChannel.PrivacyKey().ToString());
             }
-            if (signalingSystemTypes.HasContact())
+            if (rules.HasContact())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894198), zoneChannel.Contact().ToString());
             }
-            if (signalingSystemTypes.HasRxCode())
+            if (rules.HasRxCode())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893545), zoneChannel.RxCode().ToString());
             }
-            if (signalingSystemTypes.HasTxCode())
+            if (rules.HasTxCode())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893558), zoneChannel.TxCode().ToString());
             }
-            if (signalingSystemTypes.HasSignalCode())
+            if (rules.HasSignalCode())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893510), zoneChannel.SignalCode().ToString());
             }
-            if (signalingSystemTypes.HasCompander())
+            if (rules.HasCompander())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893532), zoneChannel.Compander().ToString());
             }
-            if (signalingSystemTypes.HasReverseBurst())
+            if (rules.HasReverseBurst())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893484), zoneChannel.ReverseBurst().ToString());
             }
-            if (signalingSystemTypes.SupportsTones)
+            if (rules.SupportsTones)
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893503), zoneChannel.TxTone);
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893490), zoneChannel.RxTone);
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893445), zoneChannel.RxToneType().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893459), zoneChannel.TxToneType().ToString());
             }
-            if (signalingSystemTypes.HasPttId())
+            if (rules.HasPttId())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894437), zoneChannel.PttId().ToString());
             }
-            if (signalingSystemTypes.HasDtmf())
+            if (rules.HasDtmf())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894453), zoneChannel.DtmfIndex().ToString());
             }
-            if (signalingSystemTypes.HasTwoTone())
+            if (rules.HasTwoTone())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894429), zoneChannel.TwoTone().ToString());
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894375), zoneChannel.TwoToneIndex().ToString());
             }
-            if (signalingSystemTypes.HasMute())
+            if (rules.HasMute())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882618), zoneChannel.Mute().ToString());
             }
-            if (signalingSystemTypes.HasSelectiveCall())
+            if (rules.HasSelectiveCall())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894386), zoneChannel.SelectiveCall().ToString());
             }
-            if (signalingSystemTypes.HasAlarmSystem())
+            if (rules.HasAlarmSystem())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894340), zoneChannel.AlarmSystem().ToString());
             }
-            if (signalingSystemTypes.HasAutoReset())
+            if (rules.HasAutoReset())
             {
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894316), zoneChannel.AutoReset().ToString());
             }
@@ -2558,19 +2558,19 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteScanSettings(XmlWriter systemConfigXmlWriter, ScanOptions channelSquelch, ScanOptionRules channelConfigIdentity, byte channel)
+    private static bool WriteScanSettings(XmlWriter systemConfigXmlWriter, ScanOptions settings, ScanOptionRules rules, byte address)
     {
         try
         {
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), channel.ToString());
-            if (channelConfigIdentity.HasLevel())
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), address.ToString());
+            if (rules.HasLevel())
             {
-                int num = channelSquelch.Level();
+                int num = settings.Level();
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894161), num.ToString());
             }
-            if (channelConfigIdentity.HasActive())
+            if (rules.HasActive())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894114), channelSquelch.Active().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894114), settings.Active().ToString());
             }
             return true;
         }
@@ -2581,47 +2581,47 @@ internal sealed class ProjectFile
         return false;
     }
 
-    private static bool WriteScanEntry(XmlWriter systemConfigXmlWriter, ChannelEntry call, ScanListRules signalingMasterIndicators)
+    private static bool WriteScanEntry(XmlWriter systemConfigXmlWriter, ChannelEntry entry, ScanListRules rules)
     {
         try
         {
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760895029));
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), call.ID.ToString());
-            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), call.Name.ToString());
-            if (signalingMasterIndicators.HasPriorityEnabled())
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898220), entry.ID.ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), entry.Name.ToString());
+            if (rules.HasPriorityEnabled())
             {
-                bool value = call.PriorityEnabled();
+                bool value = entry.PriorityEnabled();
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894094), value.ToString());
             }
-            if (signalingMasterIndicators.HasPriorityChannel())
+            if (rules.HasPriorityChannel())
             {
-                int num = call.PriorityChannel();
+                int num = entry.PriorityChannel();
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894106), num.ToString());
             }
-            if (signalingMasterIndicators.HasTxChannel())
+            if (rules.HasTxChannel())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882574), call.TxChannel().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760882574), entry.TxChannel().ToString());
             }
-            if (signalingMasterIndicators.HasScanMode())
+            if (rules.HasScanMode())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894052), call.ScanMode().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894052), entry.ScanMode().ToString());
             }
-            if (signalingMasterIndicators.HasHold())
+            if (rules.HasHold())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894064), call.Hold().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894064), entry.Hold().ToString());
             }
-            if (signalingMasterIndicators.HasTalkback())
+            if (rules.HasTalkback())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894041), call.Talkback().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894041), entry.Talkback().ToString());
             }
-            if (signalingMasterIndicators.HasRevert())
+            if (rules.HasRevert())
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893994), call.Revert().ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893994), entry.Revert().ToString());
             }
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893697));
-            for (int i = 0; i < call.ChannelCount(); i++)
+            for (int i = 0; i < entry.ChannelCount(); i++)
             {
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893712), call[i].ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893712), entry[i].ToString());
             }
             systemConfigXmlWriter.WriteEndElement();
             systemConfigXmlWriter.WriteEndElement();
