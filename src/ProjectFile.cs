@@ -18,8 +18,7 @@ internal sealed class ProjectFile
     /// </summary>
     static ProjectFile()
     {
-        byte[] array3 = new byte[16];
-        ProjectFile.FileHeader = array3;
+        ProjectFile.FileHeader = new byte[16];
         byte[] bytes = Encoding.ASCII.GetBytes(StringDecoder.Decode(760894469));
         bytes.CopyTo(ProjectFile.FileHeader, 0);
     }
@@ -38,14 +37,13 @@ internal sealed class ProjectFile
         {
             if (systemConfig != null)
             {
-                string text = systemConfig.Data().General().Password();
+                string password = systemConfig.Data().General().Password();
                 // The key must be set before either Encrypt call, because both blocks use the
                 // project password.
-                Crypt.SetKey(text);
+                Crypt.SetKey(password);
                 List<byte> list = new List<byte>();
                 list.AddRange(ProjectFile.FileHeader);
                 List<byte> list2 = new List<byte>();
-                systemConfig.Data();
                 byte[] array = Encoder.Encode(systemConfig.Data().Descriptor());
                 array = PacketBuilder.Build(ConfigSection.DeviceInfo, 0, array, 1);
                 array = PacketBuilder.Frame(Markers.Command(), array);
@@ -86,9 +84,7 @@ internal sealed class ProjectFile
             if (configFileData != null && configFileData.Length > 48)
             {
                 byte[] array = new byte[16];
-                byte[] array2 = configFileData;
-                byte[] array3 = array;
-                Array.Copy(array2, array3, 16);
+                Array.Copy(configFileData, array, 16);
                 if (ProjectFile.BytesEqual(array, ProjectFile.FileHeader))
                 {
                     byte[] array4 = new byte[32];
@@ -224,14 +220,13 @@ internal sealed class ProjectFile
             // section, so each section's flush has to reset both.
             List<byte> batch = null;
             List<byte> list = new List<byte>();
-            list.Clear();
             int num = 0;
             ConfigSection section;
             ProjectData projectData = systemConfig.Data();
             byte[] array = Encoder.Encode(systemConfig.Data().Descriptor().Identity());
-            byte[] array2 = PacketBuilder.Build(ConfigSection.IdentityInfo, 0, array, 1);
-            byte[] array3 = PacketBuilder.Frame(Markers.Command(), array2);
-            list.AddRange(array3);
+            array = PacketBuilder.Build(ConfigSection.IdentityInfo, 0, array, 1);
+            array = PacketBuilder.Frame(Markers.Command(), array);
+            list.AddRange(array);
             array = Encoder.Encode(projectData.GeneralAddress(), systemConfig.Data().General());
             array = PacketBuilder.Build(ConfigSection.GeneralSettings, projectData.GeneralAddress(), array, 1);
             array = PacketBuilder.Frame(Markers.Command(), array);
@@ -703,23 +698,23 @@ internal sealed class ProjectFile
             {
                 string fileName = openFileDialog.FileName;
                 FileStream fileStream = new FileStream(fileName, FileMode.Open);
-                long num = fileStream.Length;
-                int num2 = 0;
-                byte[] array = new byte[num];
+                long remaining = fileStream.Length;
+                int offset = 0;
+                byte[] array = new byte[remaining];
                 // Read takes an int count, so a length above int.MaxValue is read in chunks of at
-                // most 2147483647 bytes, and the remainder goes in the last call.
-                while (num > 0L)
+                // most int.MaxValue bytes, and the remainder goes in the last call.
+                while (remaining > 0L)
                 {
-                    if (num > 2147483647L)
+                    if (remaining > int.MaxValue)
                     {
-                        fileStream.Read(array, num2, 2147483647);
-                        num2 += 2147483647;
-                        num -= 2147483647L;
+                        fileStream.Read(array, offset, int.MaxValue);
+                        offset += int.MaxValue;
+                        remaining -= int.MaxValue;
                     }
                     else
                     {
-                        fileStream.Read(array, num2, (int)num);
-                        num = 0L;
+                        fileStream.Read(array, offset, (int)remaining);
+                        remaining = 0L;
                     }
                 }
                 fileStream.Close();
@@ -741,17 +736,17 @@ internal sealed class ProjectFile
     {
         if (owner != null && owner.IsMdiContainer)
         {
-            string text = string.Empty;
+            string password = string.Empty;
             if (owner.ActiveMdiChild != null && owner.ActiveMdiChild is ItemModel)
             {
                 ItemModel itemModel = owner.ActiveMdiChild as ItemModel;
                 if (itemModel.FileName() == fileName)
                 {
-                    text = itemModel.Page().Data().General().Password();
+                    password = itemModel.Page().Data().General().Password();
                 }
             }
             WizardPage page;
-            if (ProjectFile.TryOpenEnvelope(owner, text, systemFileData, out page))
+            if (ProjectFile.TryOpenEnvelope(owner, password, systemFileData, out page))
             {
                 // Every MDI child is cast to ItemModel here, so the parent is assumed to host only
                 // project windows.
@@ -908,9 +903,8 @@ internal sealed class ProjectFile
                         if (xmlNode5 != null)
                         {
                             XmlNodeList xmlNodeList = xmlNode5.SelectNodes(StringDecoder.Decode(760895125));
-                            foreach (object obj in xmlNodeList)
+                            foreach (XmlNode xmlNode6 in xmlNodeList)
                             {
-                                XmlNode xmlNode6 = (XmlNode)obj;
                                 int num = Convert.ToInt32(ProjectFile.GetChildText(xmlNode6, StringDecoder.Decode(760898220), StringDecoder.Decode(760895079)));
                                 // An ID of 65535 or more ends the channel list, and later entries
                                 // are ignored.
@@ -983,9 +977,8 @@ internal sealed class ProjectFile
                             string innerText = xmlElement.InnerText;
                             string text3 = null;
                             XmlNodeList xmlNodeList2 = xmlNode7.SelectNodes(StringDecoder.Decode(760895029));
-                            foreach (object obj2 in xmlNodeList2)
+                            foreach (XmlNode xmlNode8 in xmlNodeList2)
                             {
-                                XmlNode xmlNode8 = (XmlNode)obj2;
                                 text3 = ProjectFile.GetChildText(xmlNode8, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
                                 // A scan entry is matched by ID and created only when missing, so
                                 // importing the same ID twice updates one entry.
@@ -1051,8 +1044,7 @@ internal sealed class ProjectFile
     {
         try
         {
-            string innerText = systemConfigXmlElement.InnerText;
-            return innerText;
+            return systemConfigXmlElement.InnerText;
         }
         catch
         {
@@ -1067,8 +1059,7 @@ internal sealed class ProjectFile
     {
         try
         {
-            string innerText = systemConfigXmlNode.InnerText;
-            return innerText;
+            return systemConfigXmlNode.InnerText;
         }
         catch
         {
@@ -1086,8 +1077,7 @@ internal sealed class ProjectFile
         try
         {
             XmlElement xmlElement = systemConfigXmlNode[NodeName];
-            string text = ProjectFile.GetText(xmlElement, emptyValue);
-            return text;
+            return ProjectFile.GetText(xmlElement, emptyValue);
         }
         catch
         {
@@ -1114,10 +1104,10 @@ internal sealed class ProjectFile
             productNode = ProductCatalog.Find(innerText, true);
             xmlNode3 = xmlNode2.SelectSingleNode(StringDecoder.Decode(760893914));
             xmlElement = xmlNode3[StringDecoder.Decode(760893861)];
-            int num = int.Parse(xmlElement.InnerText);
+            int major = int.Parse(xmlElement.InnerText);
             xmlElement = xmlNode3[StringDecoder.Decode(760893879)];
-            int num2 = int.Parse(xmlElement.InnerText);
-            context = new InstallContext(num, num2);
+            int minor = int.Parse(xmlElement.InnerText);
+            context = new InstallContext(major, minor);
             return true;
         }
         catch (Exception ex)
@@ -1191,9 +1181,8 @@ internal sealed class ProjectFile
                 xmlNodeList = systemConfigXmlNode.SelectNodes(StringDecoder.Decode(760900200));
             }
             string text = null;
-            foreach (object obj in xmlNodeList)
+            foreach (XmlNode xmlNode in xmlNodeList)
             {
-                XmlNode xmlNode = (XmlNode)obj;
                 text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760898220), StringDecoder.Decode(760895079));
                 CommandOption commandOption = signals.Find(signalType, Convert.ToInt32(text));
                 if (commandOption == null)
@@ -1234,9 +1223,8 @@ internal sealed class ProjectFile
                 string innerText = xmlElement.InnerText;
                 string text = null;
                 XmlNodeList xmlNodeList = xmlNode2.SelectNodes(StringDecoder.Decode(760893711));
-                foreach (object obj in xmlNodeList)
+                foreach (XmlNode xmlNode3 in xmlNodeList)
                 {
-                    XmlNode xmlNode3 = (XmlNode)obj;
                     text = ProjectFile.GetChildText(xmlNode3, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
                     AddressItem addressItem = rxGroups.Find(Convert.ToInt32(text));
                     if (addressItem == null)
@@ -1279,9 +1267,8 @@ internal sealed class ProjectFile
             string text = null;
             XmlNodeList xmlNodeList = systemConfigXmlNode.SelectNodes(StringDecoder.Decode(760893667));
             int num = 0;
-            foreach (object obj in xmlNodeList)
+            foreach (XmlNode xmlNode in xmlNodeList)
             {
-                XmlNode xmlNode = (XmlNode)obj;
                 text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
                 SignalGroup zone = zones.Find(Convert.ToInt32(text));
                 if (zone == null)
@@ -1308,9 +1295,8 @@ internal sealed class ProjectFile
                 }
                 XmlNode xmlNode2 = xmlNode.SelectSingleNode(StringDecoder.Decode(760893697));
                 XmlNodeList xmlNodeList2 = xmlNode2.SelectNodes(StringDecoder.Decode(760893712));
-                foreach (object obj2 in xmlNodeList2)
+                foreach (XmlNode xmlNode3 in xmlNodeList2)
                 {
-                    XmlNode xmlNode3 = (XmlNode)obj2;
                     text = ProjectFile.GetText(xmlNode3);
                     int num2 = Convert.ToInt32(text);
                     // Channel IDs of 65535 or more end this zone's list.
@@ -1388,7 +1374,6 @@ internal sealed class ProjectFile
                 return false;
             }
             string text = null;
-            int num;
             if (rules.HasRxCode())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893545), zoneChannel.RxCode().ToString());
@@ -1396,20 +1381,17 @@ internal sealed class ProjectFile
             }
             if (rules.HasTxCode())
             {
-                num = zoneChannel.TxCode();
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893558), num.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893558), zoneChannel.TxCode().ToString());
                 zoneChannel.SetTxCode(Convert.ToInt32(text));
             }
             if (rules.HasSignalCode())
             {
-                num = zoneChannel.SignalCode();
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893510), num.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893510), zoneChannel.SignalCode().ToString());
                 zoneChannel.SetSignalCode(Convert.ToInt32(text));
             }
             if (rules.HasCompander())
             {
-                bool flag = zoneChannel.Compander();
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893532), flag.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760893532), zoneChannel.Compander().ToString());
                 zoneChannel.SetCompander(Convert.ToBoolean(text));
             }
             if (rules.HasReverseBurst())
@@ -1481,14 +1463,12 @@ internal sealed class ProjectFile
             string text = null;
             if (rules.SupportsTalkaround)
             {
-                bool value = zoneChannel.Talkaround;
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), value.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), zoneChannel.Talkaround.ToString());
                 zoneChannel.SetTalkAround(Convert.ToBoolean(text));
             }
             if (rules.SupportsTimeSlot)
             {
-                int num = zoneChannel.TimeSlot;
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), num.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), zoneChannel.TimeSlot.ToString());
                 zoneChannel.SetTimeSlot(Convert.ToInt32(text));
             }
             if (rules.SupportsColorCode)
@@ -1548,35 +1528,29 @@ internal sealed class ProjectFile
                 return false;
             }
             string text = null;
-            int num;
             if (rules.SupportsTalkaround)
             {
-                bool value = zoneChannel.Talkaround;
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), value.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760903543), zoneChannel.Talkaround.ToString());
                 zoneChannel.SetTalkAround(Convert.ToBoolean(text));
             }
             if (rules.SupportsTimeSlot)
             {
-                int num2 = zoneChannel.TimeSlot;
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), num2.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894331), zoneChannel.TimeSlot.ToString());
                 zoneChannel.SetTimeSlot(Convert.ToInt32(text));
             }
             if (rules.SupportsColorCode)
             {
-                num = zoneChannel.ColorCode;
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894283), num.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894283), zoneChannel.ColorCode.ToString());
                 zoneChannel.SetColorCode(Convert.ToInt32(text));
             }
             if (rules.HasDigitalEmergency())
             {
-                bool flag = zoneChannel.Emergency();
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894294), flag.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894294), zoneChannel.Emergency().ToString());
                 zoneChannel.SetEmergency(Convert.ToBoolean(text));
             }
             if (rules.HasRxGroup())
             {
-                num = zoneChannel.RxGroup();
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894243), num.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894243), zoneChannel.RxGroup().ToString());
                 zoneChannel.SetRxGroup(Convert.ToInt32(text));
             }
             if (rules.HasPrivacy())
@@ -1727,14 +1701,12 @@ internal sealed class ProjectFile
             entry.Name = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760898263), string.Empty);
             if (rules.HasPriorityEnabled())
             {
-                bool value = entry.PriorityEnabled();
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894094), value.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894094), entry.PriorityEnabled().ToString());
                 entry.SetPriorityEnabled(Convert.ToBoolean(text));
             }
             if (rules.HasPriorityChannel())
             {
-                int num = entry.PriorityChannel();
-                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894106), num.ToString());
+                text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894106), entry.PriorityChannel().ToString());
                 entry.SetPriorityChannel(Convert.ToInt32(text));
             }
             if (rules.HasScanMode())
@@ -1766,9 +1738,8 @@ internal sealed class ProjectFile
             }
             XmlNode xmlNode = systemConfigXmlNode.SelectSingleNode(StringDecoder.Decode(760893697));
             XmlNodeList xmlNodeList = xmlNode.SelectNodes(StringDecoder.Decode(760893712));
-            foreach (object obj in xmlNodeList)
+            foreach (XmlNode xmlNode2 in xmlNodeList)
             {
-                XmlNode xmlNode2 = (XmlNode)obj;
                 text = ProjectFile.GetText(xmlNode2);
                 int num2 = Convert.ToInt32(text);
                 if (num2 >= 65535)
@@ -1866,7 +1837,7 @@ internal sealed class ProjectFile
         }
         catch (Exception ex)
         {
-            Notifier.Show(owner, ex.Message.ToString());
+            Notifier.Show(owner, ex.Message);
             return false;
         }
         return true;
@@ -1922,17 +1893,14 @@ internal sealed class ProjectFile
                         // The key is set from the project password so the export is tied to the
                         // same password as the project file.
                         Crypt.SetKey(itemModel.Page().Data().General().Password());
-                        List<byte> list = new List<byte>();
                         byte[] array = new byte[(int)memoryStream.Length];
                         memoryStream.Seek(0L, SeekOrigin.Begin);
                         memoryStream.Read(array, 0, (int)memoryStream.Length);
                         memoryStream.Dispose();
                         Crypt.Encrypt(array);
-                        list.AddRange(array);
-                        byte[] array2 = list.ToArray();
                         using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
                         {
-                            fileStream.Write(array2, 0, array2.Length);
+                            fileStream.Write(array, 0, array.Length);
                         }
                         return true;
                     }
@@ -2020,10 +1988,9 @@ internal sealed class ProjectFile
             {
                 systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760895195));
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), systemConfig.Data().ZoneAddress().ToString());
-                foreach (object obj in systemConfig.Data().Zones())
+                foreach (SignalGroup zone in systemConfig.Data().Zones())
                 {
                     systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893667));
-                    SignalGroup zone = (SignalGroup)obj;
                     ProjectFile.WriteZone(systemConfigXmlWriter, zone, systemConfig.Data().ChannelAddress());
                     systemConfigXmlWriter.WriteEndElement();
                 }
@@ -2035,9 +2002,8 @@ internal sealed class ProjectFile
             {
                 systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760895117));
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), systemConfig.Data().ChannelAddress().ToString());
-                foreach (object obj2 in systemConfig.Data().Zones())
+                foreach (SignalGroup zone2 in systemConfig.Data().Zones())
                 {
-                    SignalGroup zone2 = (SignalGroup)obj2;
                     foreach (ChannelSettings channel in zone2.Channels())
                     {
                         if (channel.SignalType == SignalTypes.Digital)
@@ -2082,9 +2048,8 @@ internal sealed class ProjectFile
             {
                 systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760895060));
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), systemConfig.Data().ScanAddress().ToString());
-                foreach (object obj3 in systemConfig.Data().ScanList())
+                foreach (ChannelEntry channelEntry in systemConfig.Data().ScanList())
                 {
-                    ChannelEntry channelEntry = (ChannelEntry)obj3;
                     if (!ProjectFile.WriteScanEntry(systemConfigXmlWriter, channelEntry, systemConfig.Data().ScanEntryRules()))
                     {
                         Log.Error(StringDecoder.Decode(760894976));
@@ -2155,18 +2120,14 @@ internal sealed class ProjectFile
         {
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893833));
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), address.ToString());
-            string text = null;
-            text = StringDecoder.Decode(760893843);
-            ProjectFile.WriteElement(systemConfigXmlWriter, text, general.RadioId().ToString());
-            text = StringDecoder.Decode(760893794);
-            ProjectFile.WriteElement(systemConfigXmlWriter, text, general.Timeout().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893843), general.RadioId().ToString());
+            ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893794), general.Timeout().ToString());
             systemConfigXmlWriter.WriteEndElement();
             return true;
         }
         catch (Exception ex)
         {
-            string text2 = ex.ToString();
-            Log.Write(text2, ConsoleColor.White);
+            Log.Write(ex.ToString(), ConsoleColor.White);
         }
         return false;
     }
@@ -2228,9 +2189,8 @@ internal sealed class ProjectFile
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), zone.Name().ToString());
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893688), zone.Enabled().ToString());
             systemConfigXmlWriter.WriteStartElement(StringDecoder.Decode(760893697));
-            foreach (object obj in zone.Channels())
+            foreach (ChannelSettings zoneChannel in zone.Channels())
             {
-                ChannelSettings zoneChannel = (ChannelSettings)obj;
                 ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893712), zoneChannel.Id().ToString());
             }
             systemConfigXmlWriter.WriteEndElement();
@@ -2329,8 +2289,7 @@ internal sealed class ProjectFile
             ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)rules);
             if (rules.HasRxCode())
             {
-                int num = zoneChannel.RxCode();
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893545), num.ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760893545), zoneChannel.RxCode().ToString());
             }
             if (rules.HasTxCode())
             {
@@ -2456,18 +2415,15 @@ internal sealed class ProjectFile
             ProjectFile.WriteChannel(systemConfigXmlWriter, zoneChannel, (ISignalRules)rules);
             if (rules.SupportsTalkaround)
             {
-                bool value = zoneChannel.Talkaround;
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760903543), value.ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760903543), zoneChannel.Talkaround.ToString());
             }
             if (rules.SupportsTimeSlot)
             {
-                int num = zoneChannel.TimeSlot;
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894331), num.ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894331), zoneChannel.TimeSlot.ToString());
             }
             if (rules.SupportsColorCode)
             {
-                int num = zoneChannel.ColorCode;
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894283), num.ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894283), zoneChannel.ColorCode.ToString());
             }
             if (rules.HasDigitalEmergency())
             {
@@ -2565,8 +2521,7 @@ internal sealed class ProjectFile
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760895039), address.ToString());
             if (rules.HasLevel())
             {
-                int num = settings.Level();
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894161), num.ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894161), settings.Level().ToString());
             }
             if (rules.HasActive())
             {
@@ -2590,13 +2545,11 @@ internal sealed class ProjectFile
             ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760898263), entry.Name.ToString());
             if (rules.HasPriorityEnabled())
             {
-                bool value = entry.PriorityEnabled();
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894094), value.ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894094), entry.PriorityEnabled().ToString());
             }
             if (rules.HasPriorityChannel())
             {
-                int num = entry.PriorityChannel();
-                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894106), num.ToString());
+                ProjectFile.WriteElement(systemConfigXmlWriter, StringDecoder.Decode(760894106), entry.PriorityChannel().ToString());
             }
             if (rules.HasTxChannel())
             {
