@@ -220,7 +220,7 @@ internal sealed class ProjectFile
             // section, so each section's flush has to reset both.
             List<byte> batch = null;
             List<byte> list = new List<byte>();
-            int num = 0;
+            int count = 0;
             ConfigSection section;
             ProjectData projectData = systemConfig.Data();
             byte[] array = Encoder.Encode(systemConfig.Data().Descriptor().Identity());
@@ -278,7 +278,7 @@ internal sealed class ProjectFile
                 {
                     array = Encoder.Encode(b, outputItem);
                     // In batched mode the records are only gathered here. The packet is built
-                    // after the loop with the count in num, for example three outputs give one
+                    // after the loop with the count, for example three outputs give one
                     // packet with a count of 3.
                     if (PacketOptions.Batched)
                     {
@@ -290,7 +290,7 @@ internal sealed class ProjectFile
                         {
                             batch.AddRange(array);
                         }
-                        num++;
+                        count++;
                     }
                     else
                     {
@@ -301,13 +301,13 @@ internal sealed class ProjectFile
                 }
                 // Flushes the gathered records as one packet for this section and resets the
                 // shared buffer so the next section starts empty.
-                if (PacketOptions.Batched && num > 0)
+                if (PacketOptions.Batched && count > 0)
                 {
-                    array = PacketBuilder.Build(section, b, batch.ToArray(), num);
+                    array = PacketBuilder.Build(section, b, batch.ToArray(), count);
                     array = PacketBuilder.Frame(Markers.Command(), array);
                     list.AddRange(array);
                     batch.Clear();
-                    num = 0;
+                    count = 0;
                 }
             }
             if (systemConfig.Data().Features().HasAnalogAddresses())
@@ -337,7 +337,7 @@ internal sealed class ProjectFile
                         {
                             batch.AddRange(array);
                         }
-                        num++;
+                        count++;
                     }
                     else
                     {
@@ -346,13 +346,13 @@ internal sealed class ProjectFile
                         list.AddRange(array);
                     }
                 }
-                if (PacketOptions.Batched && num > 0)
+                if (PacketOptions.Batched && count > 0)
                 {
-                    array = PacketBuilder.Build(section, b, batch.ToArray(), num);
+                    array = PacketBuilder.Build(section, b, batch.ToArray(), count);
                     array = PacketBuilder.Frame(Markers.Command(), array);
                     list.AddRange(array);
                     batch.Clear();
-                    num = 0;
+                    count = 0;
                 }
             }
             section = ConfigSection.RxGroup;
@@ -370,7 +370,7 @@ internal sealed class ProjectFile
                     {
                         batch.AddRange(array);
                     }
-                    num++;
+                    count++;
                 }
                 else
                 {
@@ -379,13 +379,13 @@ internal sealed class ProjectFile
                     list.AddRange(array);
                 }
             }
-            if (PacketOptions.Batched && num > 0)
+            if (PacketOptions.Batched && count > 0)
             {
-                array = PacketBuilder.Build(section, b2, batch.ToArray(), num);
+                array = PacketBuilder.Build(section, b2, batch.ToArray(), count);
                 array = PacketBuilder.Frame(Markers.Command(), array);
                 list.AddRange(array);
                 batch.Clear();
-                num = 0;
+                count = 0;
             }
             section = ConfigSection.Zone;
             byte b3 = projectData.ZoneAddress();
@@ -402,7 +402,7 @@ internal sealed class ProjectFile
                     {
                         batch.AddRange(array);
                     }
-                    num++;
+                    count++;
                 }
                 else
                 {
@@ -411,13 +411,13 @@ internal sealed class ProjectFile
                     list.AddRange(array);
                 }
             }
-            if (PacketOptions.Batched && num > 0)
+            if (PacketOptions.Batched && count > 0)
             {
-                array = PacketBuilder.Build(section, b3, batch.ToArray(), num);
+                array = PacketBuilder.Build(section, b3, batch.ToArray(), count);
                 array = PacketBuilder.Frame(Markers.Command(), array);
                 list.AddRange(array);
                 batch.Clear();
-                num = 0;
+                count = 0;
             }
             section = ConfigSection.Channel;
             byte b4 = projectData.ChannelAddress();
@@ -438,7 +438,7 @@ internal sealed class ProjectFile
                         {
                             batch.AddRange(array);
                         }
-                        num++;
+                        count++;
                     }
                     else
                     {
@@ -450,13 +450,13 @@ internal sealed class ProjectFile
             }
             // The count is checked here, so a project with no channels at all emits no empty
             // channel packet.
-            if (PacketOptions.Batched && num > 0)
+            if (PacketOptions.Batched && count > 0)
             {
-                array = PacketBuilder.Build(section, b4, batch.ToArray(), num);
+                array = PacketBuilder.Build(section, b4, batch.ToArray(), count);
                 array = PacketBuilder.Frame(Markers.Command(), array);
                 list.AddRange(array);
                 batch.Clear();
-                num = 0;
+                count = 0;
             }
             array = Encoder.Encode(projectData.ScanSettingsAddress(), systemConfig.Data().ScanSettings());
             array = PacketBuilder.Build(ConfigSection.ScanSettings, projectData.ScanSettingsAddress(), array, 1);
@@ -477,7 +477,7 @@ internal sealed class ProjectFile
                     {
                         batch.AddRange(array);
                     }
-                    num++;
+                    count++;
                 }
                 else
                 {
@@ -486,13 +486,13 @@ internal sealed class ProjectFile
                     list.AddRange(array);
                 }
             }
-            if (PacketOptions.Batched && num > 0)
+            if (PacketOptions.Batched && count > 0)
             {
-                array = PacketBuilder.Build(section, b5, batch.ToArray(), num);
+                array = PacketBuilder.Build(section, b5, batch.ToArray(), count);
                 array = PacketBuilder.Frame(Markers.Command(), array);
                 list.AddRange(array);
                 batch.Clear();
-                num = 0;
+                count = 0;
             }
             return list.ToArray();
         }
@@ -800,20 +800,20 @@ internal sealed class ProjectFile
             openFileDialog.CheckPathExists = true;
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string text = openFileDialog.FileName;
+                string path = openFileDialog.FileName;
                 // The password of the active window is carried over only when that window holds
                 // the chosen file. Otherwise the imported project starts with an empty password.
-                string text2 = string.Empty;
+                string password = string.Empty;
                 if (owner.ActiveMdiChild != null && owner.ActiveMdiChild is ItemModel)
                 {
                     ItemModel itemModel = owner.ActiveMdiChild as ItemModel;
-                    if (itemModel.FileName() == text)
+                    if (itemModel.FileName() == path)
                     {
-                        text2 = itemModel.Page().Data().General().Password();
+                        password = itemModel.Page().Data().General().Password();
                     }
                 }
                 byte[] array = null;
-                if (!ProjectFile.ReadFile(owner, ref text2, text, ref array))
+                if (!ProjectFile.ReadFile(owner, ref password, path, ref array))
                 {
                     return false;
                 }
@@ -844,7 +844,7 @@ internal sealed class ProjectFile
                     WizardPage page = WizardPage.CreatePage(projectDialog.Product(), projectDialog.Context(), true);
                     if (page.Data().Features().HasGeneral())
                     {
-                        page.Data().General().Password(text2);
+                        page.Data().General().Password(password);
                         if (!ProjectFile.ReadGeneral(ref xmlDocument, page.Data().General(), page.Data().IdentityRules(), page.Data().GeneralAddress()))
                         {
                             Log.Error(StringDecoder.Decode(760895339));
@@ -887,10 +887,10 @@ internal sealed class ProjectFile
                     // unknown IDs.
                     if (page.Data().Features().HasZones())
                     {
-                        int num = page.Data().ZoneLimit();
+                        int zoneLimit = page.Data().ZoneLimit();
                         XmlNode xmlNode = xmlDocument.SelectSingleNode(StringDecoder.Decode(760895346));
                         XmlNode xmlNode4 = xmlNode.SelectSingleNode(StringDecoder.Decode(760895195));
-                        if (xmlNode4 != null && !ProjectFile.ReadZones(xmlNode4, num, page.Data().Zones(), page.Data().ZoneOptions()))
+                        if (xmlNode4 != null && !ProjectFile.ReadZones(xmlNode4, zoneLimit, page.Data().Zones(), page.Data().ZoneOptions()))
                         {
                             Log.Error(StringDecoder.Decode(760895142));
                             return false;
@@ -905,14 +905,14 @@ internal sealed class ProjectFile
                             XmlNodeList xmlNodeList = xmlNode5.SelectNodes(StringDecoder.Decode(760895125));
                             foreach (XmlNode xmlNode6 in xmlNodeList)
                             {
-                                int num = Convert.ToInt32(ProjectFile.GetChildText(xmlNode6, StringDecoder.Decode(760898220), StringDecoder.Decode(760895079)));
+                                int id = Convert.ToInt32(ProjectFile.GetChildText(xmlNode6, StringDecoder.Decode(760898220), StringDecoder.Decode(760895079)));
                                 // An ID of 65535 or more ends the channel list, and later entries
                                 // are ignored.
-                                if (num >= 65535)
+                                if (id >= 65535)
                                 {
                                     break;
                                 }
-                                ChannelSettings channel = page.Data().Zones().FindChannel(num);
+                                ChannelSettings channel = page.Data().Zones().FindChannel(id);
                                 if (channel != null)
                                 {
                                     channel.SetName(ProjectFile.GetChildText(xmlNode6, StringDecoder.Decode(760898263), string.Empty));
@@ -975,14 +975,14 @@ internal sealed class ProjectFile
                         {
                             XmlElement xmlElement = xmlNode7[StringDecoder.Decode(760895039)];
                             string innerText = xmlElement.InnerText;
-                            string text3 = null;
+                            string idText = null;
                             XmlNodeList xmlNodeList2 = xmlNode7.SelectNodes(StringDecoder.Decode(760895029));
                             foreach (XmlNode xmlNode8 in xmlNodeList2)
                             {
-                                text3 = ProjectFile.GetChildText(xmlNode8, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
+                                idText = ProjectFile.GetChildText(xmlNode8, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
                                 // A scan entry is matched by ID and created only when missing, so
                                 // importing the same ID twice updates one entry.
-                                ChannelEntry channelEntry = page.Data().ScanList().Find(Convert.ToInt32(text3));
+                                ChannelEntry channelEntry = page.Data().ScanList().Find(Convert.ToInt32(idText));
                                 if (channelEntry == null)
                                 {
                                     channelEntry = new ChannelEntry();
@@ -998,10 +998,10 @@ internal sealed class ProjectFile
                     }
                     // The name is taken before validation, so a rejected import still leaves no
                     // window behind.
-                    string text4 = ProjectFile.NextFileName(owner, projectDialog.Product().ProductName);
+                    string projectFileName = ProjectFile.NextFileName(owner, projectDialog.Product().ProductName);
                     if (page.Data().Validate(null))
                     {
-                        ProjectFile.ShowProjectForm(owner, page, text4);
+                        ProjectFile.ShowProjectForm(owner, page, projectFileName);
                         return true;
                     }
                     return false;
@@ -1266,7 +1266,7 @@ internal sealed class ProjectFile
         {
             string text = null;
             XmlNodeList xmlNodeList = systemConfigXmlNode.SelectNodes(StringDecoder.Decode(760893667));
-            int num = 0;
+            int enabledCount = 0;
             foreach (XmlNode xmlNode in xmlNodeList)
             {
                 text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760898220), StringDecoder.Decode(760894986));
@@ -1279,15 +1279,15 @@ internal sealed class ProjectFile
                 }
                 text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760898263), string.Empty);
                 zone.SetName(text);
-                if (num < zoneLimit)
+                if (enabledCount < zoneLimit)
                 {
                     text = ProjectFile.GetChildText(xmlNode, StringDecoder.Decode(760893688), StringDecoder.Decode(760893643));
-                    bool flag = Convert.ToBoolean(text);
-                    if (flag)
+                    bool enabled = Convert.ToBoolean(text);
+                    if (enabled)
                     {
-                        num++;
+                        enabledCount++;
                     }
-                    zone.SetEnabled(flag);
+                    zone.SetEnabled(enabled);
                 }
                 else
                 {
@@ -1298,13 +1298,13 @@ internal sealed class ProjectFile
                 foreach (XmlNode xmlNode3 in xmlNodeList2)
                 {
                     text = ProjectFile.GetText(xmlNode3);
-                    int num2 = Convert.ToInt32(text);
+                    int channelId = Convert.ToInt32(text);
                     // Channel IDs of 65535 or more end this zone's list.
-                    if (num2 >= 65535)
+                    if (channelId >= 65535)
                     {
                         break;
                     }
-                    ChannelSettings channel = zones.FindChannel(num2);
+                    ChannelSettings channel = zones.FindChannel(channelId);
                     if (channel == null)
                     {
                         channel = new ChannelSettings();
@@ -1722,14 +1722,14 @@ internal sealed class ProjectFile
             if (rules.HasTalkback())
             {
                 text = ProjectFile.GetChildText(systemConfigXmlNode, StringDecoder.Decode(760894041), entry.Talkback().ToString());
-                bool flag = false;
+                bool talkback = false;
                 // Talkback accepts either a bool literal or one fixed alternate token. Any other
                 // text reads as false.
-                if (!bool.TryParse(text, out flag))
+                if (!bool.TryParse(text, out talkback))
                 {
-                    flag = (text == StringDecoder.Decode(760904103));
+                    talkback = (text == StringDecoder.Decode(760904103));
                 }
-                entry.SetTalkback(flag);
+                entry.SetTalkback(talkback);
             }
             if (rules.HasRevert())
             {
@@ -1741,12 +1741,12 @@ internal sealed class ProjectFile
             foreach (XmlNode xmlNode2 in xmlNodeList)
             {
                 text = ProjectFile.GetText(xmlNode2);
-                int num2 = Convert.ToInt32(text);
-                if (num2 >= 65535)
+                int channelId = Convert.ToInt32(text);
+                if (channelId >= 65535)
                 {
                     break;
                 }
-                entry.AddChannel(num2);
+                entry.AddChannel(channelId);
             }
             return true;
         }
