@@ -505,23 +505,23 @@ public sealed class SignalConfigPanel : UserControl
 		squelchLabel.Visible = currentRules.SupportsSquelchLevel;
 		squelchComboBox.Visible = currentRules.SupportsSquelchLevel;
 		talkaroundCheckBox.Visible = currentRules.SupportsTalkaround;
-		rxFrequencyLabel.Visible = ((Control)rxFrequencyTextBox).Visible = currentRules.SupportsRxFrequency;
+		rxFrequencyLabel.Visible = rxFrequencyTextBox.Visible = currentRules.SupportsRxFrequency;
 		levelLabel.Visible = levelComboBox.Visible = currentRules.SupportsLevel;
-		txFrequencyLabel.Visible = ((Control)txFrequencyTextBox).Visible = currentRules.SupportsTxFrequency;
+		txFrequencyLabel.Visible = txFrequencyTextBox.Visible = currentRules.SupportsTxFrequency;
 		txLevelLabel.Visible = txLevelComboBox.Visible = currentRules.SupportsTxLevel;
-		timeoutLabel.Visible = ((Control)timeoutUpDown).Visible = currentRules.SupportsTimeout;
-		timeoutRekeyLabel.Visible = ((Control)timeoutRekeyUpDown).Visible = currentRules.SupportsTimeoutRekey;
+		timeoutLabel.Visible = timeoutUpDown.Visible = currentRules.SupportsTimeout;
+		timeoutRekeyLabel.Visible = timeoutRekeyUpDown.Visible = currentRules.SupportsTimeoutRekey;
 		// Digital timeouts stop at 495. Other types allow 510, whose top value is shown with
 		// special text, and the step is 15, so 510 is one step past 495.
 		if (GetSignalType() == SignalTypes.Digital)
 		{
 			timeoutUpDown.MaximumText = string.Empty;
-			((NumericUpDown)timeoutUpDown).Maximum = 495m;
+			timeoutUpDown.Maximum = 495m;
 		}
 		else
 		{
 			timeoutUpDown.MaximumText = Strings.Get(3655);
-			((NumericUpDown)timeoutUpDown).Maximum = 510m;
+			timeoutUpDown.Maximum = 510m;
 		}
 		choiceComboBox.DisplayMember = StringDecoder.Decode(760904079);
 		choiceComboBox.ValueMember = StringDecoder.Decode(760904067);
@@ -532,7 +532,7 @@ public sealed class SignalConfigPanel : UserControl
 	{
 		bool visible = GetSignalType() == SignalTypes.Digital;
 		UpdateColorCodeMaximum(false);
-		colorCodeLabel.Visible = ((Control)colorCodeUpDown).Visible = digitalRules.SupportsColorCode && visible;
+		colorCodeLabel.Visible = colorCodeUpDown.Visible = digitalRules.SupportsColorCode && visible;
 		timeSlotLabel.Visible = timeSlotComboBox.Visible = digitalRules.SupportsTimeSlot && visible;
 		filterCheckBox.Visible = digitalRules.SupportsFilterEnabled && visible;
 		restrictCheckBox.Visible = digitalRules.SupportsRestrict && visible;
@@ -559,7 +559,7 @@ public sealed class SignalConfigPanel : UserControl
 		bool visible = GetSignalType() == SignalTypes.Analog;
 		bandwidthLabel.Visible = bandwidthComboBox.Visible = analogRules.SupportsBandwidth && visible;
 		voiceOptionLabel.Visible = voiceOptionComboBox.Visible = analogRules.SupportsVoiceOption && visible;
-		delayCheckBox.Visible = ((Control)delayUpDown).Visible = analogRules.SupportsDelay && visible;
+		delayCheckBox.Visible = delayUpDown.Visible = analogRules.SupportsDelay && visible;
 		analogFlag1CheckBox.Visible = analogRules.SupportsAnalogFlag1 && visible;
 		analogFlag2CheckBox.Visible = analogRules.SupportsAnalogFlag2 && visible;
 		analogModeLabel.Visible = analogModeComboBox.Visible = analogRules.SupportsAnalogMode && visible;
@@ -596,7 +596,7 @@ public sealed class SignalConfigPanel : UserControl
 	private void UpdateCompositeVisibility()
 	{
 		UpdateColorCodeMaximum(false);
-		colorCodeLabel.Visible = ((Control)colorCodeUpDown).Visible = compositeRules.SupportsColorCode;
+		colorCodeLabel.Visible = colorCodeUpDown.Visible = compositeRules.SupportsColorCode;
 		timeSlotLabel.Visible = timeSlotComboBox.Visible = compositeRules.SupportsTimeSlot;
 		filterCheckBox.Visible = compositeRules.SupportsFilterEnabled;
 		restrictCheckBox.Visible = compositeRules.SupportsRestrict;
@@ -618,7 +618,7 @@ public sealed class SignalConfigPanel : UserControl
 		choiceLabel.Visible = choiceComboBox.Visible = compositeRules.SupportsChoice;
 		bandwidthLabel.Visible = bandwidthComboBox.Visible = compositeRules.SupportsBandwidth;
 		voiceOptionLabel.Visible = voiceOptionComboBox.Visible = compositeRules.SupportsVoiceOption;
-		delayCheckBox.Visible = ((Control)delayUpDown).Visible = compositeRules.SupportsDelay;
+		delayCheckBox.Visible = delayUpDown.Visible = compositeRules.SupportsDelay;
 		analogFlag1CheckBox.Visible = compositeRules.SupportsAnalogFlag1;
 		analogFlag2CheckBox.Visible = compositeRules.SupportsAnalogFlag2;
 		analogModeLabel.Visible = analogModeComboBox.Visible = compositeRules.SupportsAnalogMode;
@@ -791,11 +791,11 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		if (currentRules.SupportsTimeout)
 		{
-			((NumericUpDown)timeoutUpDown).Value = settings.Timeout;
+			timeoutUpDown.Value = settings.Timeout;
 		}
 		if (currentRules.SupportsTimeoutRekey)
 		{
-			((NumericUpDown)timeoutRekeyUpDown).Value = settings.TimeoutRekey;
+			timeoutRekeyUpDown.Value = settings.TimeoutRekey;
 		}
 		if (currentRules.SupportsOffset)
 		{
@@ -875,7 +875,7 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		else if (digitalRules.SupportsColorCode)
 		{
-			((NumericUpDown)colorCodeUpDown).Value = settings.ColorCode;
+			colorCodeUpDown.Value = settings.ColorCode;
 		}
 		if (digitalRules.SupportsTimeSlot)
 		{
@@ -1017,7 +1017,7 @@ public sealed class SignalConfigPanel : UserControl
 		if (analogRules.SupportsDelay)
 		{
 			delayCheckBox.Checked = settings.DelayEnabled;
-			((NumericUpDown)delayUpDown).Value = settings.DelayTime;
+			delayUpDown.Value = settings.DelayTime;
 			UpdateDelay();
 		}
 		if (analogRules.SupportsAnalogFlag1)
@@ -1143,7 +1143,7 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		else if (compositeRules.SupportsColorCode)
 		{
-			((NumericUpDown)colorCodeUpDown).Value = settings.ColorCode;
+			colorCodeUpDown.Value = settings.ColorCode;
 		}
 		if (compositeRules.SupportsTimeSlot)
 		{
@@ -1271,7 +1271,7 @@ public sealed class SignalConfigPanel : UserControl
 		if (compositeRules.SupportsDelay)
 		{
 			delayCheckBox.Checked = settings.DelayEnabled;
-			((NumericUpDown)delayUpDown).Value = settings.DelayTime;
+			delayUpDown.Value = settings.DelayTime;
 			UpdateDelay();
 		}
 		if (compositeRules.SupportsAnalogFlag1)
@@ -1430,12 +1430,12 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		if (currentRules.SupportsTimeout)
 		{
-			int timeout = (int)((NumericUpDown)timeoutUpDown).Value;
+			int timeout = (int)timeoutUpDown.Value;
 			settings.Timeout = timeout;
 		}
 		if (currentRules.SupportsTimeoutRekey)
 		{
-			settings.TimeoutRekey = (int)((NumericUpDown)timeoutRekeyUpDown).Value;
+			settings.TimeoutRekey = (int)timeoutRekeyUpDown.Value;
 		}
 		if (currentRules.SupportsOffset)
 		{
@@ -1498,7 +1498,7 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		if (digitalRules.SupportsColorCode)
 		{
-			settings.ColorCode = (int)((NumericUpDown)colorCodeUpDown).Value;
+			settings.ColorCode = (int)colorCodeUpDown.Value;
 		}
 		if (digitalRules.SupportsTimeSlot)
 		{
@@ -1614,7 +1614,7 @@ public sealed class SignalConfigPanel : UserControl
 			// last stored time.
 			if (settings.DelayEnabled)
 			{
-				settings.DelayTime = (int)((NumericUpDown)delayUpDown).Value;
+				settings.DelayTime = (int)delayUpDown.Value;
 			}
 		}
 		if (analogRules.SupportsAnalogFlag1)
@@ -1701,7 +1701,7 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		if (compositeRules.SupportsColorCode)
 		{
-			settings.ColorCode = (int)((NumericUpDown)colorCodeUpDown).Value;
+			settings.ColorCode = (int)colorCodeUpDown.Value;
 		}
 		if (compositeRules.SupportsTimeSlot)
 		{
@@ -1809,7 +1809,7 @@ public sealed class SignalConfigPanel : UserControl
 			settings.DelayEnabled = delayCheckBox.Checked;
 			if (settings.DelayEnabled)
 			{
-				settings.DelayTime = (int)((NumericUpDown)delayUpDown).Value;
+				settings.DelayTime = (int)delayUpDown.Value;
 			}
 		}
 		if (compositeRules.SupportsAnalogFlag1)
@@ -1913,8 +1913,8 @@ public sealed class SignalConfigPanel : UserControl
 		analogModeComboBox.Enabled = flag;
 		analogTxFlagCheckBox.Enabled = flag;
 		txAdmitComboBox.Enabled = flag;
-		((Control)timeoutUpDown).Enabled = flag;
-		((Control)timeoutRekeyUpDown).Enabled = flag;
+		timeoutUpDown.Enabled = flag;
+		timeoutRekeyUpDown.Enabled = flag;
 		choiceComboBox.Enabled = flag;
 		filterComboBox.Enabled = flag;
 		commandOptionComboBox.Enabled = flag;
@@ -2126,16 +2126,16 @@ public sealed class SignalConfigPanel : UserControl
 			// carries special text (MaximumText) in non-digital mode.
 			if (settings.SignalType == SignalTypes.Analog)
 			{
-				((Control)timeoutRekeyUpDown).Enabled = (((NumericUpDown)timeoutUpDown).Value != ((NumericUpDown)timeoutUpDown).Maximum);
+				timeoutRekeyUpDown.Enabled = (timeoutUpDown.Value != timeoutUpDown.Maximum);
 			}
 			else
 			{
-				((Control)timeoutRekeyUpDown).Enabled = true;
+				timeoutRekeyUpDown.Enabled = true;
 			}
 		}
 		else
 		{
-			((Control)timeoutRekeyUpDown).Enabled = false;
+			timeoutRekeyUpDown.Enabled = false;
 		}
 	}
 
@@ -2154,7 +2154,7 @@ public sealed class SignalConfigPanel : UserControl
 
 	private void UpdateDelay()
 	{
-		((Control)delayUpDown).Enabled = delayCheckBox.Checked;
+		delayUpDown.Enabled = delayCheckBox.Checked;
 	}
 
 	protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -2331,18 +2331,18 @@ public sealed class SignalConfigPanel : UserControl
 			// With Extended on, the colour code range is 0 to 14. A current value of 15 is reset
 			// to 0 with a message before the maximum is lowered, so the lower maximum never meets
 			// an out-of-range value.
-			if (((NumericUpDown)colorCodeUpDown).Value == 15m)
+			if (colorCodeUpDown.Value == 15m)
 			{
 				MessageBox.Show(this, Strings.Get(5682));
-				((NumericUpDown)colorCodeUpDown).Value = 0m;
+				colorCodeUpDown.Value = 0m;
 			}
-			((NumericUpDown)colorCodeUpDown).Maximum = 14m;
+			colorCodeUpDown.Maximum = 14m;
 		}
 		else
 		{
 			extendedModeComboBox.Enabled = false;
 			extendedModeComboBox.SelectedIndex = 0;
-			((NumericUpDown)colorCodeUpDown).Maximum = 15m;
+			colorCodeUpDown.Maximum = 15m;
 		}
 	}
 
@@ -2367,7 +2367,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			extendedCheckBox.Enabled = false;
 			extendedCheckBox.Checked = false;
-			((NumericUpDown)colorCodeUpDown).Maximum = 15m;
+			colorCodeUpDown.Maximum = 15m;
 		}
 	}
 
@@ -2378,17 +2378,17 @@ public sealed class SignalConfigPanel : UserControl
 		// loaded.
 		if (settings != null && settings.Extended)
 		{
-			((NumericUpDown)colorCodeUpDown).Maximum = 14m;
+			colorCodeUpDown.Maximum = 14m;
 		}
 		else
 		{
-			((NumericUpDown)colorCodeUpDown).Maximum = 15m;
+			colorCodeUpDown.Maximum = 15m;
 		}
 		// Only when requested is the stored colour code copied into the control. This must come
 		// after the maximum is set, or a value of 15 could exceed a maximum of 14.
 		if (applyColorCode)
 		{
-			((NumericUpDown)colorCodeUpDown).Value = settings.ColorCode;
+			colorCodeUpDown.Value = settings.ColorCode;
 		}
 	}
 
@@ -2882,8 +2882,8 @@ public sealed class SignalConfigPanel : UserControl
 		channelEntryCheckBox.UseVisualStyleBackColor = true;
 		colorCodeUpDown.Arithmetic = false;
 		tableLayoutPanel.SetColumnSpan(colorCodeUpDown, 2);
-		((Control)colorCodeUpDown).Location = new System.Drawing.Point(414, 123);
-		((NumericUpDown)colorCodeUpDown).Maximum = new decimal(new int[4]
+		colorCodeUpDown.Location = new System.Drawing.Point(414, 123);
+		colorCodeUpDown.Maximum = new decimal(new int[4]
 		{
 			15,
 			0,
@@ -2892,9 +2892,9 @@ public sealed class SignalConfigPanel : UserControl
 		});
 		colorCodeUpDown.MaximumText = null;
 		colorCodeUpDown.MinimumText = null;
-		((Control)colorCodeUpDown).Name = StringDecoder.Decode(760904194);
-		((Control)colorCodeUpDown).Size = new System.Drawing.Size(100, 21);
-		((Control)colorCodeUpDown).TabIndex = 3;
+		colorCodeUpDown.Name = StringDecoder.Decode(760904194);
+		colorCodeUpDown.Size = new System.Drawing.Size(100, 21);
+		colorCodeUpDown.TabIndex = 3;
 		bandwidthLabel.Anchor = AnchorStyles.Right;
 		bandwidthLabel.AutoSize = true;
 		tableLayoutPanel.SetColumnSpan(bandwidthLabel, 2);
@@ -2997,15 +2997,15 @@ public sealed class SignalConfigPanel : UserControl
 		restrictCheckBox.UseVisualStyleBackColor = true;
 		restrictCheckBox.CheckedChanged += new EventHandler(restrictCheckBox_CheckedChanged);
 		timeoutUpDown.Arithmetic = true;
-		((NumericUpDown)timeoutUpDown).Increment = new decimal(new int[4]
+		timeoutUpDown.Increment = new decimal(new int[4]
 		{
 			15,
 			0,
 			0,
 			0
 		});
-		((Control)timeoutUpDown).Location = new System.Drawing.Point(527, 813);
-		((NumericUpDown)timeoutUpDown).Maximum = new decimal(new int[4]
+		timeoutUpDown.Location = new System.Drawing.Point(527, 813);
+		timeoutUpDown.Maximum = new decimal(new int[4]
 		{
 			495,
 			0,
@@ -3013,7 +3013,7 @@ public sealed class SignalConfigPanel : UserControl
 			0
 		});
 		timeoutUpDown.MaximumText = null;
-		((NumericUpDown)timeoutUpDown).Minimum = new decimal(new int[4]
+		timeoutUpDown.Minimum = new decimal(new int[4]
 		{
 			15,
 			0,
@@ -3021,20 +3021,20 @@ public sealed class SignalConfigPanel : UserControl
 			0
 		});
 		timeoutUpDown.MinimumText = null;
-		((Control)timeoutUpDown).Name = StringDecoder.Decode(760902798);
-		((Control)timeoutUpDown).Size = new System.Drawing.Size(100, 21);
-		((Control)timeoutUpDown).TabIndex = 6;
-		((NumericUpDown)timeoutUpDown).Value = new decimal(new int[4]
+		timeoutUpDown.Name = StringDecoder.Decode(760902798);
+		timeoutUpDown.Size = new System.Drawing.Size(100, 21);
+		timeoutUpDown.TabIndex = 6;
+		timeoutUpDown.Value = new decimal(new int[4]
 		{
 			15,
 			0,
 			0,
 			0
 		});
-		((NumericUpDown)timeoutUpDown).ValueChanged += new EventHandler(timeoutUpDown_ValueChanged);
+		timeoutUpDown.ValueChanged += new EventHandler(timeoutUpDown_ValueChanged);
 		timeoutRekeyUpDown.Arithmetic = false;
-		((Control)timeoutRekeyUpDown).Location = new System.Drawing.Point(527, 840);
-		((NumericUpDown)timeoutRekeyUpDown).Maximum = new decimal(new int[4]
+		timeoutRekeyUpDown.Location = new System.Drawing.Point(527, 840);
+		timeoutRekeyUpDown.Maximum = new decimal(new int[4]
 		{
 			255,
 			0,
@@ -3043,9 +3043,9 @@ public sealed class SignalConfigPanel : UserControl
 		});
 		timeoutRekeyUpDown.MaximumText = null;
 		timeoutRekeyUpDown.MinimumText = null;
-		((Control)timeoutRekeyUpDown).Name = StringDecoder.Decode(760902785);
-		((Control)timeoutRekeyUpDown).Size = new System.Drawing.Size(100, 21);
-		((Control)timeoutRekeyUpDown).TabIndex = 7;
+		timeoutRekeyUpDown.Name = StringDecoder.Decode(760902785);
+		timeoutRekeyUpDown.Size = new System.Drawing.Size(100, 21);
+		timeoutRekeyUpDown.TabIndex = 7;
 		choiceComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 		choiceComboBox.FormattingEnabled = true;
 		choiceComboBox.Location = new System.Drawing.Point(527, 867);
@@ -3100,8 +3100,8 @@ public sealed class SignalConfigPanel : UserControl
 		filterLabel.Text = StringDecoder.Decode(760903562);
 		delayUpDown.Arithmetic = true;
 		tableLayoutPanel.SetColumnSpan(delayUpDown, 2);
-		((Control)delayUpDown).Location = new System.Drawing.Point(414, 228);
-		((NumericUpDown)delayUpDown).Maximum = new decimal(new int[4]
+		delayUpDown.Location = new System.Drawing.Point(414, 228);
+		delayUpDown.Maximum = new decimal(new int[4]
 		{
 			6000,
 			0,
@@ -3110,9 +3110,9 @@ public sealed class SignalConfigPanel : UserControl
 		});
 		delayUpDown.MaximumText = null;
 		delayUpDown.MinimumText = null;
-		((Control)delayUpDown).Name = StringDecoder.Decode(760903575);
-		((Control)delayUpDown).Size = new System.Drawing.Size(100, 21);
-		((Control)delayUpDown).TabIndex = 3;
+		delayUpDown.Name = StringDecoder.Decode(760903575);
+		delayUpDown.Size = new System.Drawing.Size(100, 21);
+		delayUpDown.TabIndex = 3;
 		filterCheckBox.Anchor = AnchorStyles.Right;
 		filterCheckBox.AutoSize = true;
 		filterCheckBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
