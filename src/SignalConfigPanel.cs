@@ -1430,8 +1430,7 @@ public sealed class SignalConfigPanel : UserControl
 		}
 		if (currentRules.SupportsTimeout)
 		{
-			int timeout = (int)timeoutUpDown.Value;
-			settings.Timeout = timeout;
+			settings.Timeout = (int)timeoutUpDown.Value;
 		}
 		if (currentRules.SupportsTimeoutRekey)
 		{
@@ -1444,7 +1443,7 @@ public sealed class SignalConfigPanel : UserControl
 			decimal result = default(decimal);
 			if (decimal.TryParse(offsetTextBox.Text, out result))
 			{
-				JALBETIX.DP104.Properties.Settings.Default.FrequencyOffset = Convert.ToDecimal(result);
+				JALBETIX.DP104.Properties.Settings.Default.FrequencyOffset = result;
 				JALBETIX.DP104.Properties.Settings.Default.Save();
 			}
 		}
@@ -1874,8 +1873,8 @@ public sealed class SignalConfigPanel : UserControl
 
 	private void UpdateRestrict()
 	{
-		bool flag = !restrictCheckBox.Checked;
-		rxOnlyCheckBox.Enabled = flag;
+		bool canSetRxOnly = !restrictCheckBox.Checked;
+		rxOnlyCheckBox.Enabled = canSetRxOnly;
 		// Rebuilds the choice list because restrict changes which entries exist. The current value
 		// is kept when it is still offered, and 0 is used otherwise.
 		if (choiceComboBox.SelectedValue is int)
@@ -1896,31 +1895,31 @@ public sealed class SignalConfigPanel : UserControl
 	private void UpdateRxOnly()
 	{
 		// Disables every transmit-side control while receive-only is checked.
-		bool flag = !rxOnlyCheckBox.Checked;
-		restrictCheckBox.Enabled = flag;
+		bool canTransmit = !rxOnlyCheckBox.Checked;
+		restrictCheckBox.Enabled = canTransmit;
 		// Receive-only and restrict exclude each other. Turning receive-only on clears restrict,
 		// and UpdateRestrict disables receive-only while restrict is on.
-		if (!flag)
+		if (!canTransmit)
 		{
 			restrictCheckBox.Checked = false;
 		}
-		offsetTextBox.Enabled = flag;
-		applyOffsetButton.Enabled = flag;
-		txFrequencyTextBox.Enabled = flag;
-		txToneComboBox.Enabled = flag;
-		txAreaComboBox.Enabled = flag;
-		txLevelComboBox.Enabled = flag;
-		analogModeComboBox.Enabled = flag;
-		analogTxFlagCheckBox.Enabled = flag;
-		txAdmitComboBox.Enabled = flag;
-		timeoutUpDown.Enabled = flag;
-		timeoutRekeyUpDown.Enabled = flag;
-		choiceComboBox.Enabled = flag;
-		filterComboBox.Enabled = flag;
-		commandOptionComboBox.Enabled = flag;
-		outputComboBox.Enabled = flag;
-		digitalTxFlagCheckBox.Enabled = flag;
-		if (flag)
+		offsetTextBox.Enabled = canTransmit;
+		applyOffsetButton.Enabled = canTransmit;
+		txFrequencyTextBox.Enabled = canTransmit;
+		txToneComboBox.Enabled = canTransmit;
+		txAreaComboBox.Enabled = canTransmit;
+		txLevelComboBox.Enabled = canTransmit;
+		analogModeComboBox.Enabled = canTransmit;
+		analogTxFlagCheckBox.Enabled = canTransmit;
+		txAdmitComboBox.Enabled = canTransmit;
+		timeoutUpDown.Enabled = canTransmit;
+		timeoutRekeyUpDown.Enabled = canTransmit;
+		choiceComboBox.Enabled = canTransmit;
+		filterComboBox.Enabled = canTransmit;
+		commandOptionComboBox.Enabled = canTransmit;
+		outputComboBox.Enabled = canTransmit;
+		digitalTxFlagCheckBox.Enabled = canTransmit;
+		if (canTransmit)
 		{
 			// On leaving receive-only, tone mode is re-enabled only if the current transmit tone
 			// was a code, as remembered by the tone text handler.
@@ -2087,15 +2086,15 @@ public sealed class SignalConfigPanel : UserControl
 	{
 		if (sender is TextBox textBox)
 		{
-			decimal num = ClampFrequency(textBox.Text);
-			textBox.Text = num.ToString(StringDecoder.Decode(760904089));
+			decimal frequency = ClampFrequency(textBox.Text);
+			textBox.Text = frequency.ToString(StringDecoder.Decode(760904089));
 			if (textBox == rxFrequencyTextBox)
 			{
-				rxFrequency = num;
+				rxFrequency = frequency;
 			}
 			else
 			{
-				txFrequency = num;
+				txFrequency = frequency;
 			}
 			// Talkaround is only meaningful when receive and transmit differ, so it is disabled
 			// whenever the two frequencies are equal. The same rule is applied on load and on
@@ -2210,7 +2209,7 @@ public sealed class SignalConfigPanel : UserControl
 		{
 			// The text after removing the selection is what the rules below check, because typing
 			// replaces the selection.
-			string text2 = comboBox.Text.Remove(comboBox.SelectionStart, comboBox.SelectionLength);
+			string remainingText = comboBox.Text.Remove(comboBox.SelectionStart, comboBox.SelectionLength);
 			if ((keyEventArgs.KeyCode >= Keys.NumPad0 && keyEventArgs.KeyCode <= Keys.NumPad9) || (keyEventArgs.KeyCode >= Keys.D0 && keyEventArgs.KeyCode <= Keys.D9))
 			{
 				return base.ProcessCmdKey(ref msg, keyData);
@@ -2220,7 +2219,7 @@ public sealed class SignalConfigPanel : UserControl
 			// the raw key.
 			if (keyEventArgs.KeyCode == Keys.D)
 			{
-				if ((text2.Length == 0 || comboBox.SelectionStart == 0) && text2.IndexOf('D') < 0 && text2.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0)
+				if ((remainingText.Length == 0 || comboBox.SelectionStart == 0) && remainingText.IndexOf('D') < 0 && remainingText.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0)
 				{
 					comboBox.SelectedText = StringDecoder.Decode(760899146);
 				}
@@ -2228,7 +2227,7 @@ public sealed class SignalConfigPanel : UserControl
 			}
 			if (keyEventArgs.KeyCode == Keys.N)
 			{
-				if (text2.Length > 2 && comboBox.SelectionStart > 1 && text2.IndexOf('N') < 0 && text2.IndexOf('I') < 0 && text2.IndexOf('D') == 0)
+				if (remainingText.Length > 2 && comboBox.SelectionStart > 1 && remainingText.IndexOf('N') < 0 && remainingText.IndexOf('I') < 0 && remainingText.IndexOf('D') == 0)
 				{
 					comboBox.SelectedText = StringDecoder.Decode(760899138);
 				}
@@ -2236,7 +2235,7 @@ public sealed class SignalConfigPanel : UserControl
 			}
 			if (keyEventArgs.KeyCode == Keys.I)
 			{
-				if (text2.Length > 2 && comboBox.SelectionStart > 1 && text2.IndexOf('N') < 0 && text2.IndexOf('I') < 0 && text2.IndexOf('D') == 0)
+				if (remainingText.Length > 2 && comboBox.SelectionStart > 1 && remainingText.IndexOf('N') < 0 && remainingText.IndexOf('I') < 0 && remainingText.IndexOf('D') == 0)
 				{
 					comboBox.SelectedText = StringDecoder.Decode(760899162);
 				}
@@ -2244,7 +2243,7 @@ public sealed class SignalConfigPanel : UserControl
 			}
 			if (keyEventArgs.KeyCode == Keys.Decimal || keyEventArgs.KeyCode == Keys.OemPeriod)
 			{
-				if (text2.Length > 0 && comboBox.SelectionStart > 0 && text2.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0 && double.TryParse(text2, out var _))
+				if (remainingText.Length > 0 && comboBox.SelectionStart > 0 && remainingText.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0 && double.TryParse(remainingText, out var _))
 				{
 					comboBox.SelectedText = CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
 				}
