@@ -51,8 +51,8 @@ internal static class Offers
 /// <summary>The page classes differ only in the data their products offer.</summary>
 internal abstract class ProductPage : WizardPage
 {
-    protected ProductPage(ProductNode family, InstallContext context, bool flag, System.Action<ProjectData> configure)
-        : base(family, context, flag, configure)
+    protected ProductPage(ProductNode family, InstallContext context, bool newProject, System.Action<ProjectData> configure)
+        : base(family, context, newProject, configure)
     {
     }
 
@@ -65,8 +65,8 @@ internal abstract class ProductPage : WizardPage
 /// <summary>The root product: analog channels only, ten squelch levels.</summary>
 internal sealed class RootPage : ProductPage
 {
-    public RootPage(InstallContext context, bool flag)
-        : base(ProductCatalog.Root, context, flag, data =>
+    public RootPage(InstallContext context, bool newProject)
+        : base(ProductCatalog.Root, context, newProject, data =>
         {
             Offers.Standard(data, 0x10, 4);
             data.AnalogChannelRules().Enable(Offers.Common);
@@ -85,8 +85,8 @@ internal sealed class RootPage : ProductPage
 /// </summary>
 internal sealed class FeaturePage : ProductPage
 {
-    public FeaturePage(InstallContext context, bool flag, FeatureOptions options, FeatureExtras extras)
-        : base(ProductCatalog.Family, context, flag, data =>
+    public FeaturePage(InstallContext context, bool newProject, FeatureOptions options, FeatureExtras extras)
+        : base(ProductCatalog.Family, context, newProject, data =>
         {
             Offers.Standard(data, 0x20, 16);
             data.Features().Enable("HasRxGroups", "HasAddressBook", "HasDigitalAddresses", "HasScanList");
@@ -126,8 +126,8 @@ internal sealed class FeaturePage : ProductPage
 /// <summary>A digital-only product with receive groups.</summary>
 internal sealed class ComponentsPage : ProductPage
 {
-    public ComponentsPage(InstallContext context, bool flag)
-        : base(ProductCatalog.Mobile, context, flag, data =>
+    public ComponentsPage(InstallContext context, bool newProject)
+        : base(ProductCatalog.Mobile, context, newProject, data =>
         {
             Offers.Standard(data, 0x30, 8);
             data.Features().Enable("HasRxGroups");
@@ -142,8 +142,8 @@ internal sealed class ComponentsPage : ProductPage
 /// <summary>A product family of composite channels alone; not a licence check.</summary>
 internal sealed class LicensePage : ProductPage
 {
-    public LicensePage(InstallContext context, bool flag)
-        : base(ProductCatalog.Base, context, flag, data =>
+    public LicensePage(InstallContext context, bool newProject)
+        : base(ProductCatalog.Base, context, newProject, data =>
         {
             Offers.Standard(data, 0x40, 8);
             data.CompositeChannelRules().Enable(Offers.Common);
@@ -158,8 +158,8 @@ internal sealed class LicensePage : ProductPage
 /// <summary>A repeater: analog channels with a two-entry squelch and the extra admit choice.</summary>
 internal sealed class FinishPage : ProductPage
 {
-    public FinishPage(InstallContext context, bool flag)
-        : base(ProductCatalog.Repeater, context, flag, data =>
+    public FinishPage(InstallContext context, bool newProject)
+        : base(ProductCatalog.Repeater, context, newProject, data =>
         {
             Offers.Standard(data, 0x50, 2);
             data.AnalogChannelRules().Enable(Offers.Common);

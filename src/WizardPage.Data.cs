@@ -7,15 +7,15 @@ internal abstract partial class WizardPage
 
     /// <summary>
     /// Sets up the data of a product family: its descriptor (the family's own node until
-    /// CreatePage sets another), then what configure switches on. With flag set the page starts
-    /// with a new project's content: one zone with one channel of each signal type its rules
-    /// offer, inside the band; with it clear (a file being opened) it starts empty.
+    /// CreatePage sets another), then what configure switches on. With newProject set the page
+    /// starts with a new project's content: one zone with one channel of each signal type its
+    /// rules offer, inside the band; with it clear (a file being opened) it starts empty.
     /// </summary>
-    protected WizardPage(ProductNode family, InstallContext context, bool flag, Action<ProjectData> configure)
+    protected WizardPage(ProductNode family, InstallContext context, bool newProject, Action<ProjectData> configure)
     {
         data = new ProjectData(new DeviceDescriptor(family));
         configure(data);
-        if (flag)
+        if (newProject)
         {
             SignalGroup zone = new SignalGroup();
             zone.SetId(1);

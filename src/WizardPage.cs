@@ -6,7 +6,7 @@ internal abstract partial class WizardPage
     /// Returns null when node or context is null, or when node is not one of the catalog entries
     /// tested below.
     /// </summary>
-    internal static WizardPage CreatePage(ProductNode node, InstallContext context, bool flag)
+    internal static WizardPage CreatePage(ProductNode node, InstallContext context, bool newProject)
     {
         if (node == null || context == null)
         {
@@ -19,11 +19,11 @@ internal abstract partial class WizardPage
         // Family itself gets a plain FeaturePage with no descriptor set up.
         if (node == ProductCatalog.Root)
         {
-            page = new RootPage(context, flag);
+            page = new RootPage(context, newProject);
         }
         else if (node == ProductCatalog.Family)
         {
-            page = new FeaturePage(context, flag, null, null);
+            page = new FeaturePage(context, newProject, null, null);
         }
         else if (node.Parent == ProductCatalog.Family)
         {
@@ -31,11 +31,11 @@ internal abstract partial class WizardPage
             // its own children are handled by the next branch.
             if (node == ProductCatalog.Series)
             {
-                page = new FeaturePage(context, flag, new FeaturePage.FeatureOptions(), null);
+                page = new FeaturePage(context, newProject, new FeaturePage.FeatureOptions(), null);
             }
             else
             {
-                page = new FeaturePage(context, flag, null, null);
+                page = new FeaturePage(context, newProject, null, null);
             }
             // Children of Family take the product name, a DeviceDescriptor built from the node, and
             // a check against the context.
@@ -48,11 +48,11 @@ internal abstract partial class WizardPage
             // Every child of Series gets FeatureOptions; only Pro also gets FeatureExtras.
             if (node == ProductCatalog.Pro)
             {
-                page = new FeaturePage(context, flag, new FeaturePage.FeatureOptions(), new FeaturePage.FeatureExtras());
+                page = new FeaturePage(context, newProject, new FeaturePage.FeatureOptions(), new FeaturePage.FeatureExtras());
             }
             else
             {
-                page = new FeaturePage(context, flag, new FeaturePage.FeatureOptions(), null);
+                page = new FeaturePage(context, newProject, new FeaturePage.FeatureOptions(), null);
             }
 
             // Same setup steps as for children of Family.
@@ -62,15 +62,15 @@ internal abstract partial class WizardPage
         }
         else if (node == ProductCatalog.Mobile)
         {
-            page = new ComponentsPage(context, flag);
+            page = new ComponentsPage(context, newProject);
         }
         else if (node == ProductCatalog.Base)
         {
-            page = new LicensePage(context, flag);
+            page = new LicensePage(context, newProject);
         }
         else if (node == ProductCatalog.Repeater)
         {
-            page = new FinishPage(context, flag);
+            page = new FinishPage(context, newProject);
         }
         else
         {
